@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using AceDllWrapped;
+using AceWrapper;
+using LanriVo;
+
+namespace Ace
+{
+	public class AceWrapper
+	{
+		public event global::AceWrapper.ProgressEventHandler Progress;
+
+		/// <summary>
+		/// Copies the handler reference before raising, so a handler removed meanwhile is not
+		/// called on a null delegate.
+		/// </summary>
+		protected void OnProgress(UInt64 progressSize, UInt64 totalSize)
+		{
+			if(Progress != null)
+				Progress(this, new global::AceWrapper.ProgressEventArgs(progressSize, totalSize));
+		}
+
+		public void CompressFile(string initialFile, string finalFile)
+		{
+			string extDir;
+
+			// Throws here on an empty or malformed finalFile, before the empty check on
+			// initialFile runs.
+			extDir = (new FileInfo(finalFile)).DirectoryName;
+
+			if(initialFile == string.Empty)
+				MessageBox.Show("File name can not be empty", "Compress file", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			else
+			{
+                
+				FileInfo fi = new FileInfo(finalFile);
+				// An existing target is removed first, so the add writes a new archive instead of
+				// adding to the old one.
+				if (fi.Exists)
+					fi.Delete();
+
+				AceWrap ace = new AceWrap();
+				ace.Progress+=new ProgressEventHandler(ace_Progress);
+                // Init runs against the target folder; when it fails nothing is packed, and no
+                // error is raised.
+                if (ace.CallAceInitDll(extDir))
+                {
+                    ace.CallAceAdd(finalFile, initialFile, "", 0, false);
+                }
+                // The handler is removed so this instance is not kept alive by the wrapper object.
+                ace.Progress-=new ProgressEventHandler(ace_Progress);
+			}
+		}
+
+		public void ExtractFile(string initialFile, string finalDirectory)
+		{
+
+			AceWrap ace = new AceWrap();
+			ace.Progress+=new ProgressEventHandler(ace_Progress);
+            if (ace.CallAceInitDll(finalDirectory))
+            {
+                // The result is only logged; callers cannot tell failure from success.
+                if (ace.CallAceExtract(initialFile, finalDirectory, 0))
+                    SysLog.Trace("File {0} has been decompressed successfuly", initialFile);
+                else
+                    SysLog.Trace("Error decompressing {0} file", initialFile);
+            }
+
+			ace.Progress -= new ProgressEventHandler(ace_Progress);
+		}
+
+		private void ace_Progress(object sender, ProgressEventArgs args)
+		{
+			this.OnProgress(args.ProgressSize, args.TotalSize);
+		}
+	}
+}

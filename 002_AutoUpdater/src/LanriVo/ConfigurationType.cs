@@ -1,0 +1,10 @@
+namespace LanriVo
+{
+	public enum ConfigurationType
+	{
+		IxroTix,
+		VALSAFEN_V3,
+		VALSAFEN_V4,
+		BelneTia
+	}
+}
