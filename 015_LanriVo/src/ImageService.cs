@@ -68,6 +68,11 @@ namespace LanriVo
 			UseFileAttributes = 0x000000010,     // use passed dwFileAttribute
 			AddOverlays = 0x000000020,     // apply the appropriate overlays
 			OverlayIndex = 0x000000040,     // Get the index of the overlay
+			ICON = Icon,
+			SMALLICON = SmallIcon,
+			OPENICON = OpenIcon,
+			SHGFI_TYPENAME = TypeName,
+			USEFILEATTRIBUTES = UseFileAttributes,
 		}
 	
 		private const int FILE_ATTRIBUTE_NORMAL = 0x00000080;

@@ -5,6 +5,10 @@ namespace LanriVo
 		IxroTix,
 		VALSAFEN_V3,
 		VALSAFEN_V4,
-		BelneTia
+		BelneTia,
+		FENTEDOR,
+		None,
+		WorkstationProfessional,
+		ServerStandard
 	}
 }

@@ -62,6 +62,7 @@ namespace NordaRix.ValidatorControls
 			this.ucFilteredTextBox.Size = new Size(232,20);
 			this.ucFilteredTextBox.TabIndex = 0;
 			this.ucFilteredTextBox.EnterPress+=new EventHandler( OnEnterPress);
+			this.ucFilteredTextBox.TextChanged+=new EventHandler(ucFilteredTextBox_TextChanged);
 			this.Controls.Add(this.ucFilteredTextBox);
 			this.Name = "ValidatedTextBox";
 			this.Size = new Size(232, 20);
@@ -70,6 +71,11 @@ namespace NordaRix.ValidatorControls
 		}
 	
 
+
+		private void ucFilteredTextBox_TextChanged(object sender, EventArgs e)
+		{
+			this.OnTextChanged(e);
+		}
 
 		/// <summary>
 		/// Assigned text goes through the inner box's setter, so it is filtered by its Condition.

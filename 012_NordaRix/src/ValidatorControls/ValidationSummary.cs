@@ -5,45 +5,6 @@ namespace NordaRix.ValidatorControls
 	using System.Drawing;
 	using System.ComponentModel.Design;
 	
-	//错误
-	internal class Error
-	{
-		public Control Control
-		{
-			get{return _control;}
-		}
-		Control _control;
-		
-		public string Text
-		{
-			get{return _text;}
-		}
-		string _text;
-		
-		public Error(Control control,string text)
-		{
-			_control=control;
-			_text=text;
-		}
-		
-	}
-	
-	//错误
-	internal class ErrorCollection:System.Collections.CollectionBase
-	{
-		public void Add(Error displayError)
-		{
-			this.List.Add(displayError);
-		}
-		public Error this[int index]
-		{
-			get
-			{
-				return this.List[index] as Error;
-			}
-		}
-	}
-	
 	/// <summary>
 	/// Walks a container tree, refreshes every field's error icon, shows all messages in one box,
 	/// and focuses the first invalid field.

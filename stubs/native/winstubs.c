@@ -1,0 +1,86 @@
+/*
+ * Stand-in for the Windows DLL entry points the project reaches by DllImport
+ * (msvcrt _controlfp, shell32 SHGetFileInfo/ExtractIconEx, user32 SendMessage/ReleaseCapture).
+ * Not the Windows code: it does the plain work on Linux. Mapped by <dllmap> in the assemblies' .config files.
+ */
+#include <string.h>
+#include <strings.h>
+#include <stdio.h>
+#include <ctype.h>
+#include <sys/stat.h>
+
+static unsigned int fpu_word = 0x0008001F;
+
+/* Keeps the floating-point control word the code sets; the x87 workaround is not needed here. */
+unsigned int _controlfp(unsigned int newval, unsigned int mask)
+{
+	fpu_word = (fpu_word & ~mask) | (newval & mask);
+	return fpu_word;
+}
+
+typedef struct {
+	void *hIcon;
+	int iIcon;
+	unsigned int dwAttributes;
+	char szDisplayName[260];
+	char szTypeName[80];
+} SHFILEINFO;
+
+#define SHGFI_DISPLAYNAME 0x200
+#define SHGFI_TYPENAME 0x400
+
+/* No icon (hIcon stays 0); the display name is the file's own name, the type name comes from its extension. */
+int SHGetFileInfo(const char *path, int attrs, SHFILEINFO *info, unsigned int size, unsigned int flags)
+{
+	const char *name, *dot;
+	struct stat st;
+	int i;
+
+	memset(info, 0, sizeof(SHFILEINFO));
+	if (path == NULL)
+		return 0;
+	name = strrchr(path, '/');
+	if (strrchr(path, '\\') > name)
+		name = strrchr(path, '\\');
+	name = name ? name + 1 : path;
+	if (flags & SHGFI_DISPLAYNAME)
+		snprintf(info->szDisplayName, sizeof(info->szDisplayName), "%s", name);
+	if (flags & SHGFI_TYPENAME)
+	{
+		dot = strrchr(name, '.');
+		if (stat(path, &st) == 0 && S_ISDIR(st.st_mode))
+			snprintf(info->szTypeName, sizeof(info->szTypeName), "File Folder");
+		else if (dot == NULL || dot[1] == 0)
+			snprintf(info->szTypeName, sizeof(info->szTypeName), "File");
+		else
+		{
+			snprintf(info->szTypeName, sizeof(info->szTypeName), "%s File", dot + 1);
+			for (i = 0; info->szTypeName[i] != ' '; i++)
+				info->szTypeName[i] = toupper((unsigned char)info->szTypeName[i]);
+		}
+	}
+	return 1;
+}
+
+/* No icons to extract: both handles stay 0. */
+unsigned int ExtractIconEx(const char *file, int index, void **large, void **small, unsigned int count)
+{
+	unsigned int i;
+	for (i = 0; i < count; i++)
+	{
+		if (large) large[i] = 0;
+		if (small) small[i] = 0;
+	}
+	return 0;
+}
+
+/* No native window behind a Mono control: messages are not delivered. */
+long SendMessage(void *hwnd, int msg, unsigned long wparam, void *lparam)
+{
+	return 0;
+}
+
+int ReleaseCapture(void)
+{
+	return 1;
+}
