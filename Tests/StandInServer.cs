@@ -1,0 +1,50 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Tests
+{
+	/// <summary>Starts the stand-in server once for the test run, on a copy of its data, at the URL of SStorage.exe.config.</summary>
+	static class StandInServer
+	{
+		static Process _server;
+		public static string DataFolder;
+
+		public static void EnsureStarted()
+		{
+			lock (typeof(StandInServer))
+			{
+				if (_server != null)
+					return;
+				string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+				string serverDir = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0");
+				DataFolder = Path.Combine(Path.GetTempPath(), "standin" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(DataFolder);
+				foreach (string file in Directory.GetFiles(Path.Combine(serverDir, "data")))
+					File.Copy(file, Path.Combine(DataFolder, Path.GetFileName(file)));
+				ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(serverDir, "Server.dll") + "\" --urls http://127.0.0.1:5083 --data \"" + DataFolder + "\"");
+				info.UseShellExecute = false;
+				info.RedirectStandardOutput = true;
+				_server = Process.Start(info);
+				_server.OutputDataReceived += delegate { };
+				_server.BeginOutputReadLine();
+				AppDomain.CurrentDomain.ProcessExit += delegate { try { _server.Kill(); } catch { } };
+				for (int i = 0; i < 100; i++)
+				{
+					try
+					{
+						using (new TcpClient("127.0.0.1", 5083))
+							return;
+					}
+					catch (SocketException)
+					{
+						Thread.Sleep(200);
+					}
+				}
+				throw new InvalidOperationException("The stand-in server did not start");
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for the online backup service's web server (not the project's code): serves the SOAP web
+// methods the client calls at /UserService.asmx on 127.0.0.1, keeping its data in plain files under --data.
+using SoapCore;
+using Server;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Services.AddSoapCore();
+builder.Services.AddSingleton(new Store(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data")));
+builder.Services.AddSingleton<IUserService, UserService>();
+var app = builder.Build();
+((IApplicationBuilder)app).UseSoapEndpoint<IUserService>("/UserService.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+app.Run();
