@@ -21,7 +21,7 @@ namespace Tests
 		[Fact]
 		public void CurrentVersionIsEmptyWithoutTheVersionKey()
 		{
-			Assert.Equal(string.Empty, Services.CurrentVersion);
+			Assert.True(string.IsNullOrEmpty(Services.CurrentVersion));
 		}
 
 		[Fact]

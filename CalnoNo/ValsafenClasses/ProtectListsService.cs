@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using LanriVo;
+
+namespace CalnoNo.ValsafenClasses
+{
+	/// <summary>
+	/// The protect and live-protect lists of each login, kept in tbl_ProtectList.
+	/// </summary>
+	public sealed class ProtectListsService
+	{
+		private ProtectListsService()
+		{
+		}
+
+		/// <summary>
+		/// The paths of a login's list: folders or files, live-protected or not.
+		/// </summary>
+		public static StringCollection GetProtectList(string login, bool folders, bool live)
+		{
+			StringCollection result = new StringCollection();
+			DataTable table = DBManager.GetDataTableWithParameters("SELECT tPath FROM tbl_ProtectList WHERE tLogin = ? AND bFolder = ? AND bLive = ? ORDER BY tPath",
+				login, folders ? 1 : 0, live ? 1 : 0);
+			if (table != null)
+			{
+				foreach (DataRow row in table.Rows)
+					result.Add((string)row[0]);
+			}
+			return result;
+		}
+
+		public static StringCollection GetLiveProtectFiles(string login)
+		{
+			return GetProtectList(login, false, true);
+		}
+
+		private static void AddPaths(string login, StringCollection paths, bool folders, bool live)
+		{
+			foreach (string path in paths)
+			{
+				if (!GetProtectList(login, folders, live).Contains(path))
+					DBManager.ExecuteWithParameters("INSERT INTO tbl_ProtectList (tLogin, tPath, bFolder, bLive) VALUES (?, ?, ?, ?)", login, path, folders ? 1 : 0, live ? 1 : 0);
+			}
+		}
+
+		private static void RemovePaths(string login, StringCollection paths, bool folders)
+		{
+			foreach (string path in paths)
+				DBManager.ExecuteWithParameters("DELETE FROM tbl_ProtectList WHERE tLogin = ? AND tPath = ? AND bFolder = ?", login, path, folders ? 1 : 0);
+		}
+
+		public static void AddToProtectLists(string login, StringCollection files, StringCollection folders)
+		{
+			SysLog.Trace(SysLog.Type.Info, string.Format("Protect {0} files and {1} folders for {2}", files.Count, folders.Count, login));
+			AddPaths(login, files, false, false);
+			AddPaths(login, folders, true, false);
+		}
+
+		public static void RemoveFromProtectLists(string login, StringCollection files, StringCollection folders)
+		{
+			SysLog.Trace(SysLog.Type.Info, string.Format("Unprotect {0} files and {1} folders for {2}", files.Count, folders.Count, login));
+			RemovePaths(login, files, false);
+			RemovePaths(login, folders, true);
+		}
+	}
+
+	/// <summary>
+	/// The shell's right-click menu: protects for the last signed-in login.
+	/// </summary>
+	public sealed class RightClick
+	{
+		private RightClick()
+		{
+		}
+
+		public static bool Protect(StringCollection folderList, StringCollection fileList)
+		{
+			if (Config.LastLogin == null || Config.LastLogin == string.Empty)
+				return false;
+			ProtectListsService.AddToProtectLists(Config.LastLogin, fileList, folderList);
+			return true;
+		}
+
+		/// <summary>
+		/// The protected folders and files of the last signed-in login, one per line.
+		/// </summary>
+		public static string GetProtectedFilesList()
+		{
+			if (Config.LastLogin == null || Config.LastLogin == string.Empty)
+				return string.Empty;
+			StringCollection paths = ProtectListsService.GetProtectList(Config.LastLogin, true, false);
+			foreach (string file in ProtectListsService.GetProtectList(Config.LastLogin, false, false))
+				paths.Add(file);
+			string[] lines = new string[paths.Count];
+			paths.CopyTo(lines, 0);
+			return string.Join(Environment.NewLine, lines);
+		}
+	}
+}
