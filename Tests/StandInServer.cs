@@ -18,13 +18,16 @@ namespace Tests
 			{
 				if (_server != null)
 					return;
+				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dbconfig.mdb"));
+				if (Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export")))
+					Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export"), true);
 				string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
 				string serverDir = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0");
 				DataFolder = Path.Combine(Path.GetTempPath(), "standin" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(DataFolder);
 				foreach (string file in Directory.GetFiles(Path.Combine(serverDir, "data")))
 					File.Copy(file, Path.Combine(DataFolder, Path.GetFileName(file)));
-				ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(serverDir, "Server.dll") + "\" --urls http://127.0.0.1:5083 --data \"" + DataFolder + "\"");
+				ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(serverDir, "Server.dll") + "\" --urls http://127.0.0.1:5083 --data \"" + DataFolder + "\" --parent " + Process.GetCurrentProcess().Id);
 				info.UseShellExecute = false;
 				info.RedirectStandardOutput = true;
 				_server = Process.Start(info);

@@ -296,11 +296,11 @@ namespace EvriTro
         }
 
         /// <summary>
-        /// The open item is hidden while ValsafenUaManager.IsSOSUARunning reports true.
+        /// The open item is hidden while the upload agent is running.
         /// </summary>
         private void cmMenu_Popup( object sender, System.EventArgs e )
         {
-            this.miStart.Visible = !ValsafenUaManager.IsSOSUARunning();
+            this.miStart.Visible = !ValsafenUploadAgentProcess.ValsafenUploadAgentIsRuning;
         }
 
         /// <summary>

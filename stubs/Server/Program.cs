@@ -8,5 +8,16 @@ builder.Services.AddSoapCore();
 builder.Services.AddSingleton(new Store(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data")));
 builder.Services.AddSingleton<IUserService, UserService>();
 var app = builder.Build();
+// --parent <pid>: the server ends with the process that started it (the test run).
+if (builder.Configuration["parent"] is string parent)
+	_ = Task.Run(async () =>
+	{
+		while (true)
+		{
+			try { System.Diagnostics.Process.GetProcessById(int.Parse(parent)); }
+			catch (ArgumentException) { Environment.Exit(0); }
+			await Task.Delay(1000);
+		}
+	});
 ((IApplicationBuilder)app).UseSoapEndpoint<IUserService>("/UserService.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
 app.Run();

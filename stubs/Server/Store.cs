@@ -26,4 +26,30 @@ public class Store
 		}
 		return null;
 	}
+
+	private readonly object _lock = new object();
+
+	/// <summary>A login's stored versions: files/&lt;login&gt;/index.tsv (key, path, version, date, size), content in &lt;key&gt;.bin.</summary>
+	public string FilesFolder(string login) => Path.Combine(Folder, "files", login);
+
+	public List<string[]> Versions(string login)
+	{
+		string index = Path.Combine(FilesFolder(login), "index.tsv");
+		return File.Exists(index) ? File.ReadAllLines(index).Select(l => l.Split('\t')).ToList() : new List<string[]>();
+	}
+
+	public int AddVersion(string login, string path, DateTime date, byte[] content)
+	{
+		lock (_lock)
+		{
+			Directory.CreateDirectory(FilesFolder(login));
+			List<string[]> versions = Versions(login);
+			int version = versions.Count(v => v[1] == path) + 1;
+			string key = Guid.NewGuid().ToString("N");
+			File.WriteAllBytes(Path.Combine(FilesFolder(login), key + ".bin"), content);
+			File.AppendAllLines(Path.Combine(FilesFolder(login), "index.tsv"),
+				new[] { string.Join('\t', key, path, version, date.ToString("o"), content.Length) });
+			return version;
+		}
+	}
 }

@@ -10,6 +10,9 @@ public interface IUserService
 
 	[OperationContract(Action = UserService.Ns + "/GetAccountInfo")]
 	AccountInfo GetAccountInfo(string UserName, string Password);
+
+	[OperationContract(Action = UserService.Ns + "/UploadFile")]
+	int UploadFile(string UserName, string Password, string FileName, DateTime DateClient, byte[] Content);
 }
 
 public class AccountInfo
@@ -41,5 +44,18 @@ public class UserService : IUserService
 			throw new FaultException("Unauthorized");
 		string[] account = _store.FindAccount(UserName);
 		return new AccountInfo { Status = account[2], AvailableSpace = long.Parse(account[3]), EmailAddress = account[4] };
+	}
+
+	private void CheckUser(string UserName, string Password)
+	{
+		if (!AuthenticateUser(UserName, Password))
+			throw new FaultException("Unauthorized");
+	}
+
+	/// <summary>Stores a new version of the file; returns its version number.</summary>
+	public int UploadFile(string UserName, string Password, string FileName, DateTime DateClient, byte[] Content)
+	{
+		CheckUser(UserName, Password);
+		return _store.AddVersion(UserName, FileName, DateClient, Content);
 	}
 }
