@@ -73,6 +73,7 @@ namespace LanriVo
 			OPENICON = OpenIcon,
 			SHGFI_TYPENAME = TypeName,
 			USEFILEATTRIBUTES = UseFileAttributes,
+			SHGFI_USEFILEATTRIBUTES = UseFileAttributes,
 		}
 	
 		private const int FILE_ATTRIBUTE_NORMAL = 0x00000080;

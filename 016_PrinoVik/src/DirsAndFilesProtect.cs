@@ -855,7 +855,7 @@ namespace PrinoVik
 				// tree itself is not changed here.
 				if (node.Nodes.Count == 1 && (string)node.Nodes[0].Tag == "+")
 				{
-					ArrayList nameNodes = DataProvider.GetChildsForNode(node.Tag);
+					System.Collections.Specialized.StringCollection nameNodes = DataProvider.GetChildsForNode(node.Tag);
 					foreach (string nameNode in nameNodes)
 					{
 						DataProvider.GetChildsForNode(nameNode);

@@ -129,6 +129,8 @@ namespace PrinoVik
 			Bytes,
 			Kbytes,
 			Mbyte,
-			GBytes};
+			GBytes,
+			Long = Bytes,
+			AllWithBrackets = Bytes};
 	}
 }

@@ -191,7 +191,7 @@ namespace PrinoVik
 			{
 				// For "C:\a\b\" trimming and LastIndexOf give "C:\a\" as the first parent checked.
 				string p = SeppRemove(path);
-				int index = p.LastIndexOf('\\');
+				int index = p.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				while( index != -1 )
 				{
 					p = p.Substring(0,index+1);
@@ -226,7 +226,7 @@ namespace PrinoVik
 					this.OnChangeState(p,false);
 					// Prepares the next level up; ends when no backslash remains.
 					p = SeppRemove(p);
-					index = p.LastIndexOf('\\');
+					index = p.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				}
 			}
 			this.OnChangeState(path,isFile);
@@ -234,13 +234,13 @@ namespace PrinoVik
 
 		public static string SeppAdd(string path)
 		{
-			if ( path.Length != 0 && path[path.Length-1] == '\\' ) return path;
-			return path + "\\";
+			if ( path.Length != 0 && path[path.Length-1] == System.IO.Path.DirectorySeparatorChar ) return path;
+			return path + System.IO.Path.DirectorySeparatorChar;
 		}
 		public static string SeppRemove(string path)
 		{
 			if ( path.Length == 0 ) return path;
-			if ( path[path.Length-1] == '\\' ) return path.Substring(0,path.Length-1);
+			if ( path[path.Length-1] == System.IO.Path.DirectorySeparatorChar ) return path.Substring(0,path.Length-1);
 			return path;
 		}
 

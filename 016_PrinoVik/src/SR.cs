@@ -140,7 +140,7 @@ namespace PrinoVik
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Total live-protected files: {0}.
+        ///   Looks up a localized string telling that the files are live-protected (shown as it is, not formatted).
         /// </summary>
         public static string ProtectManager_FilesLiveProtected
         {
@@ -151,22 +151,20 @@ namespace PrinoVik
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} of {1} files ({2}) have been encoded for recovery in {3}, an efficiency of {4}..
+        ///   Looks up a localized string similar to Version {0}, {1}, {2}: the version, its upload date and its size.
         /// </summary>
         public static string RecoveryInfoFormat
         {
-            // Format with five placeholders, {0} to {4}; callers must supply all of them.
             get {
                 return _rm.GetString("RecoveryInfoFormat");
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0}/{1} ({2}) encoded in {3}, efficiency = {4}..
+        ///   Looks up a localized string similar to Version {0}.
         /// </summary>
         public static string RecoveryInfoShortFormat
         {
-            // Short form uses the same five placeholders as RecoveryInfoFormat.
             get {
                 return _rm.GetString("RecoveryInfoShortFormat");
             }

@@ -74,9 +74,59 @@ unsigned int ExtractIconEx(const char *file, int index, void **large, void **sma
 	return 0;
 }
 
-/* No native window behind a Mono control: messages are not delivered. */
+typedef struct {
+	unsigned int mask;
+	void *hItem;
+	unsigned int state;
+	unsigned int stateMask;
+} TVITEM;
+
+#define TVM_GETITEMA 0x110C
+#define TVM_SETITEMA 0x110D
+#define TVM_GETITEMW 0x113E
+#define TVM_SETITEMW 0x113F
+#define MAX_ITEMS 65536
+
+static void *item_handles[MAX_ITEMS];
+static unsigned int item_states[MAX_ITEMS];
+static int item_count;
+
+static int find_item(void *hItem, int add)
+{
+	int i;
+	for (i = 0; i < item_count; i++)
+		if (item_handles[i] == hItem)
+			return i;
+	if (!add || item_count == MAX_ITEMS)
+		return -1;
+	item_handles[item_count] = hItem;
+	item_states[item_count] = 0;
+	return item_count++;
+}
+
+/*
+ * There is no native window behind a Mono control: a tree item's state bits set with TVM_SETITEM are
+ * kept here and given back by TVM_GETITEM; other messages are not delivered.
+ */
 long SendMessage(void *hwnd, int msg, unsigned long wparam, void *lparam)
 {
+	TVITEM *item = (TVITEM *)lparam;
+	int i;
+
+	if ((msg == TVM_SETITEMA || msg == TVM_SETITEMW) && item != NULL)
+	{
+		i = find_item(item->hItem, 1);
+		if (i < 0)
+			return 0;
+		item_states[i] = (item_states[i] & ~item->stateMask) | (item->state & item->stateMask);
+		return 1;
+	}
+	if ((msg == TVM_GETITEMA || msg == TVM_GETITEMW) && item != NULL)
+	{
+		i = find_item(item->hItem, 0);
+		item->state = i < 0 ? 0 : item_states[i] & item->stateMask;
+		return 1;
+	}
 	return 0;
 }
 

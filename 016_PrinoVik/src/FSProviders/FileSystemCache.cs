@@ -109,8 +109,8 @@ namespace PrinoVik.FSProviders
         /// </summary>
         private static string GetParentDir(string dir)
         {
-            dir = dir.TrimEnd(new char[] { '\\' });
-            int ind = dir.LastIndexOf('\\');
+            dir = dir.TrimEnd(new char[] { System.IO.Path.DirectorySeparatorChar });
+            int ind = dir.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             if (ind < 1)
             {
@@ -208,7 +208,7 @@ namespace PrinoVik.FSProviders
 
                 try
                 {
-                    string p = sd.FullName + '\\';
+                    string p = sd.FullName + System.IO.Path.DirectorySeparatorChar;
                     res.list.Add(p);
                 }
                 catch (Exception ex)

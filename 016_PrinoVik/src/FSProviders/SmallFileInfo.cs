@@ -61,7 +61,7 @@ namespace PrinoVik.FSProviders
 		{
 			get
 			{
-				int pos = _fullName.LastIndexOf("\\");
+				int pos = _fullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				if (pos != -1)
 				{
 					return _fullName.Substring(pos + 1, _fullName.Length - pos - 1);
