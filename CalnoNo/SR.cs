@@ -10,5 +10,9 @@ namespace CalnoNo
 
 		public static string AccountExpired { get { return _rm.GetString("AccountExpired"); } }
 		public static string RenewAccount { get { return _rm.GetString("RenewAccount"); } }
+		public static string UpgradeAccount { get { return _rm.GetString("UpgradeAccount"); } }
+		public static string SpaceExceeded { get { return _rm.GetString("SpaceExceeded"); } }
+		public static string SpaceStillCalculating { get { return _rm.GetString("SpaceStillCalculating"); } }
+		public static string DeleteVersions { get { return _rm.GetString("DeleteVersions"); } }
 	}
 }

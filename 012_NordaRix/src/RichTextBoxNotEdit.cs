@@ -28,11 +28,3 @@ namespace NordaRix
 namespace VALSAFEN.Resources
 {
 }
-
-namespace NordaRix.Forms
-{
-}
-
-namespace NordaRix.Tools
-{
-}

@@ -7,7 +7,12 @@ namespace CyveTix
 	{
 		Active,
 		Skip,
-		Finish
+		Finish,
+		CloseApplication,
+		GoToClassicView,
+		GoToHomePage,
+		Cancel = CloseApplication,
+		Home = GoToHomePage
 	}
 
 	public delegate void FinishWizardEventHandler(object sender, FinishWizardEventArgs args);

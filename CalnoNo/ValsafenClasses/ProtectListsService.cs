@@ -50,6 +50,35 @@ namespace CalnoNo.ValsafenClasses
 				DBManager.ExecuteWithParameters("DELETE FROM tbl_ProtectList WHERE tLogin = ? AND tPath = ? AND bFolder = ?", login, path, folders ? 1 : 0);
 		}
 
+		/// <summary>
+		/// Fills the chooser's managers with the login's protect and live-protect lists.
+		/// </summary>
+		public static void LoadToManager(string login, PrinoVik.ProtectManager protect, PrinoVik.ProtectManager liveProtect)
+		{
+			protect.Clear();
+			liveProtect.Clear();
+			foreach (string folder in GetProtectList(login, true, false))
+				protect.AddProtectDir(folder);
+			foreach (string file in GetProtectList(login, false, false))
+				protect.AddProtectFile(file);
+			foreach (string folder in GetProtectList(login, true, true))
+				liveProtect.AddProtectDir(folder);
+			foreach (string file in GetProtectList(login, false, true))
+				liveProtect.AddProtectFile(file);
+		}
+
+		/// <summary>
+		/// Replaces the login's lists with what the chooser's managers hold.
+		/// </summary>
+		public static void SaveProtectLists(string login, PrinoVik.ProtectManager protect, PrinoVik.ProtectManager liveProtect)
+		{
+			DBManager.ExecuteWithParameters("DELETE FROM tbl_ProtectList WHERE tLogin = ?", login);
+			AddPaths(login, protect.ProtectedFilesNotSorted, false, false);
+			AddPaths(login, protect.ProtectedDirsNotSorted, true, false);
+			AddPaths(login, liveProtect.ProtectedFilesNotSorted, false, true);
+			AddPaths(login, liveProtect.ProtectedDirsNotSorted, true, true);
+		}
+
 		public static void AddToProtectLists(string login, StringCollection files, StringCollection folders)
 		{
 			SysLog.Trace(SysLog.Type.Info, string.Format("Protect {0} files and {1} folders for {2}", files.Count, folders.Count, login));

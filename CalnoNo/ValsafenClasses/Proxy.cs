@@ -34,6 +34,19 @@ namespace CalnoNo.ValsafenClasses
 	}
 
 	/// <summary>
+	/// One backed-up version of a file on the server.
+	/// </summary>
+	[System.Xml.Serialization.XmlType(Namespace = "http://www.service-vendor.example/UMS/UserService")]
+	public class FileVersion
+	{
+		public string Key;
+		public string FileName;
+		public int Version;
+		public DateTime DateClient;
+		public long Size;
+	}
+
+	/// <summary>
 	/// Client of the service's user web service; its URL is UrlWSUserService in SStorage.exe.config.
 	/// </summary>
 	[System.ComponentModel.DesignerCategory("code")]
@@ -101,6 +114,27 @@ namespace CalnoNo.ValsafenClasses
 			return GetAccountInfo(_login, _password);
 		}
 
+		/// <summary>
+		/// Every backed-up version of the account's files.
+		/// </summary>
+		public FileVersion[] GetFileList()
+		{
+			return GetFileList(_login, _password);
+		}
+
+		public byte[] DownloadFile(string key)
+		{
+			return DownloadFile(_login, _password, key);
+		}
+
+		/// <summary>
+		/// Deletes those versions on the server; returns how many there were.
+		/// </summary>
+		public int DeleteVersions(string[] keys)
+		{
+			return DeleteVersions(_login, _password, keys);
+		}
+
 		[SoapDocumentMethod(Ns + "/AuthenticateUser", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
 		public bool AuthenticateUser(string UserName, string Password)
 		{
@@ -113,6 +147,24 @@ namespace CalnoNo.ValsafenClasses
 		{
 			object[] results = this.Invoke("GetAccountInfo", new object[] { UserName, Password });
 			return (AccountInfo)results[0];
+		}
+	
+		[SoapDocumentMethod(Ns + "/GetFileList", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+		public FileVersion[] GetFileList(string UserName, string Password)
+		{
+			return (FileVersion[])this.Invoke("GetFileList", new object[] { UserName, Password })[0];
+		}
+
+		[SoapDocumentMethod(Ns + "/DownloadFile", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+		public byte[] DownloadFile(string UserName, string Password, string Key)
+		{
+			return (byte[])this.Invoke("DownloadFile", new object[] { UserName, Password, Key })[0];
+		}
+
+		[SoapDocumentMethod(Ns + "/DeleteVersions", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+		public int DeleteVersions(string UserName, string Password, string[] Keys)
+		{
+			return (int)this.Invoke("DeleteVersions", new object[] { UserName, Password, Keys })[0];
 		}
 	}
 }

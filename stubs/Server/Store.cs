@@ -52,4 +52,18 @@ public class Store
 			return version;
 		}
 	}
+
+	public int DeleteVersions(string login, string[] keys)
+	{
+		lock (_lock)
+		{
+			List<string[]> versions = Versions(login);
+			List<string[]> kept = versions.Where(v => !keys.Contains(v[0])).ToList();
+			foreach (string[] version in versions.Except(kept))
+				File.Delete(Path.Combine(FilesFolder(login), version[0] + ".bin"));
+			if (versions.Count > 0)
+				File.WriteAllLines(Path.Combine(FilesFolder(login), "index.tsv"), kept.Select(v => string.Join('\t', v)));
+			return versions.Count - kept.Count;
+		}
+	}
 }

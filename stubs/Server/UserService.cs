@@ -13,6 +13,24 @@ public interface IUserService
 
 	[OperationContract(Action = UserService.Ns + "/UploadFile")]
 	int UploadFile(string UserName, string Password, string FileName, DateTime DateClient, byte[] Content);
+
+	[OperationContract(Action = UserService.Ns + "/GetFileList")]
+	FileVersion[] GetFileList(string UserName, string Password);
+
+	[OperationContract(Action = UserService.Ns + "/DownloadFile")]
+	byte[] DownloadFile(string UserName, string Password, string Key);
+
+	[OperationContract(Action = UserService.Ns + "/DeleteVersions")]
+	int DeleteVersions(string UserName, string Password, string[] Keys);
+}
+
+public class FileVersion
+{
+	public string Key;
+	public string FileName;
+	public int Version;
+	public DateTime DateClient;
+	public long Size;
 }
 
 public class AccountInfo
@@ -57,5 +75,26 @@ public class UserService : IUserService
 	{
 		CheckUser(UserName, Password);
 		return _store.AddVersion(UserName, FileName, DateClient, Content);
+	}
+
+	public FileVersion[] GetFileList(string UserName, string Password)
+	{
+		CheckUser(UserName, Password);
+		return _store.Versions(UserName).Select(v => new FileVersion { Key = v[0], FileName = v[1], Version = int.Parse(v[2]),
+			DateClient = DateTime.Parse(v[3], null, System.Globalization.DateTimeStyles.RoundtripKind), Size = long.Parse(v[4]) }).ToArray();
+	}
+
+	public byte[] DownloadFile(string UserName, string Password, string Key)
+	{
+		CheckUser(UserName, Password);
+		if (!_store.Versions(UserName).Any(v => v[0] == Key))
+			throw new FaultException("No such version: " + Key);
+		return File.ReadAllBytes(Path.Combine(_store.FilesFolder(UserName), Key + ".bin"));
+	}
+
+	public int DeleteVersions(string UserName, string Password, string[] Keys)
+	{
+		CheckUser(UserName, Password);
+		return _store.DeleteVersions(UserName, Keys ?? new string[0]);
 	}
 }

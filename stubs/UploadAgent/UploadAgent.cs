@@ -67,7 +67,6 @@ namespace UploadAgent
 			else
 			{
 				files.AddRange(ToArray(ProtectListsService.GetProtectList(login, false, false)));
-				files.AddRange(ToArray(ProtectListsService.GetProtectList(login, false, true)));
 				foreach (string folder in ProtectListsService.GetProtectList(login, true, false))
 				{
 					if (Directory.Exists(folder))
@@ -78,13 +77,15 @@ namespace UploadAgent
 			Account account = new Account(login);
 			FileService service = new FileService();
 			int failed = 0;
+			StringCollection done = new StringCollection();
 			foreach (string file in files)
 			{
-				if (!File.Exists(file))
+				if (!File.Exists(file) || done.Contains(file))
 					continue;
+				done.Add(file);
 				try
 				{
-					int version = service.UploadFile(login, account.Password, file, File.GetLastWriteTime(file), File.ReadAllBytes(file));
+					int version = service.UploadFile(login, account.Password, file, DateTime.Now, File.ReadAllBytes(file));
 					Console.WriteLine("uploaded {0} (version {1})", file, version);
 				}
 				catch (Exception ex)

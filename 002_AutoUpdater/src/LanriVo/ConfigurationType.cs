@@ -6,6 +6,7 @@ namespace LanriVo
 		VALSAFEN_V3,
 		VALSAFEN_V4,
 		BelneTia,
+		Belnetia = BelneTia,
 		FENTEDOR,
 		None,
 		WorkstationProfessional,

@@ -24,6 +24,8 @@ namespace CyveTix.Recovery
 
             RegistryKey cuKey = Registry.CurrentUser;
             RegistryKey extKey = cuKey.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FileExts");
+            if (extKey == null)
+                return list;
 
             string[] exts = extKey.GetSubKeyNames();
 
