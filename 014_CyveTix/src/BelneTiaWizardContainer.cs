@@ -43,9 +43,10 @@ namespace CyveTix
 			this.btnNext = new Button();
 			this.btnCancel = new Button();
 			this.SuspendLayout();
+			this.Size = new Size(718, 408);
 			this.pnlHeader.BackColor = Color.White;
 			this.pnlHeader.Dock = DockStyle.Top;
-			this.pnlHeader.Height = 62;
+			this.pnlHeader.Size = new Size(718, 62);
 			this.pnlHeader.Controls.Add(this.lblDescription);
 			this.pnlHeader.Controls.Add(this.lblTitle);
 			this.lblTitle.Font = new Font(this.Font.FontFamily, 10F, FontStyle.Bold);
@@ -58,7 +59,7 @@ namespace CyveTix
 			this.pnlContent.Dock = DockStyle.Fill;
 			this.pnlContent.BackColor = Color.Transparent;
 			this.pnlButtons.Dock = DockStyle.Bottom;
-			this.pnlButtons.Height = 44;
+			this.pnlButtons.Size = new Size(718, 44);
 			this.pnlButtons.BackColor = Color.Transparent;
 			this.ucSeparatorLine.Dock = DockStyle.Top;
 			this.ucSeparatorLine.Height = 4;
@@ -77,13 +78,14 @@ namespace CyveTix
 			this.btnCancel.Location = new Point(616, 11);
 			this.btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.btnCancel.Click += new EventHandler(btnCancel_Click);
+			this.btnBack.EnabledChanged += new EventHandler(Button_EnabledChanged);
+			this.btnNext.EnabledChanged += new EventHandler(Button_EnabledChanged);
 			this.pnlButtons.Controls.AddRange(new Control[] { this.btnBack, this.btnNext, this.btnCancel, this.ucSeparatorLine });
 			this.Controls.Add(this.pnlContent);
 			this.Controls.Add(this.pnlButtons);
 			this.Controls.Add(this.pnlHeader);
 			this.BackgroundImage = ImageResource.Belnetia.Background;
 			this.Name = "BelneTiaWizardContainer";
-			this.Size = new Size(718, 408);
 			this.ResumeLayout(false);
 		}
 
@@ -97,10 +99,9 @@ namespace CyveTix
 				btnNext.BackgroundImage = btnNext.Enabled ? ImageResource.Belnetia.ButtonNext_Normal : ImageResource.Belnetia.ButtonNext_Disabled;
 		}
 
-		protected override void OnLayout(LayoutEventArgs e)
+		private void Button_EnabledChanged(object sender, EventArgs e)
 		{
 			SetButtonImages();
-			base.OnLayout(e);
 		}
 
 		private void btnBack_Click(object sender, EventArgs e)
@@ -116,6 +117,20 @@ namespace CyveTix
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			OnFinish(FinishResult.CloseApplication);
+		}
+
+		/// <summary>
+		/// Shows the step with its title and description.
+		/// </summary>
+		public override void SetStep(BaseWizardStep wizardStep)
+		{
+			base.SetStep(wizardStep);
+			ISOSWizardStep step = wizardStep as ISOSWizardStep;
+			if (step != null)
+			{
+				TitleText = step.Title;
+				DescriptionText = step.Desc;
+			}
 		}
 
 		public override Panel ContainerPanel
@@ -159,7 +174,6 @@ namespace CyveTix
 		public override void EnableFinish(bool enable)
 		{
 			btnNext.Enabled = enable;
-			SetButtonImages();
 		}
 	}
 

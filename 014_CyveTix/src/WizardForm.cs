@@ -8,8 +8,8 @@ namespace CyveTix
 {
 	/// <summary>
 	/// The wizard window. It hosts a wizard container; with Steps it runs them: each step loads
-	/// its values before it shows and allows Next before it is left, its title and description go
-	/// to the container, and Next on the last step finishes it. The container's Finish ends it too.
+	/// its values before it shows and allows Next before it is left, the container shows its title and
+	/// description, and Next on the last step finishes it. The container's Finish ends it too.
 	/// </summary>
 	public class WizardForm : VALSAFENForm
 	{
@@ -80,12 +80,6 @@ namespace CyveTix
 				return false;
 			_currentStep = index;
 			_wizardContainer.SetStep(step);
-			ISOSWizardStep sosStep = step as ISOSWizardStep;
-			if (sosStep != null)
-			{
-				_wizardContainer.TitleText = sosStep.Title;
-				_wizardContainer.DescriptionText = sosStep.Desc;
-			}
 			_wizardContainer.SetFinishText(index == _steps.Count - 1);
 			_wizardContainer.BackButton.Enabled = index > 0;
 			return true;
