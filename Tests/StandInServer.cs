@@ -21,6 +21,8 @@ namespace Tests
 				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dbconfig.mdb"));
 				if (Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export")))
 					Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export"), true);
+				if (PortOpen())
+					throw new InvalidOperationException("Port 5083 is taken: stop the other server first");
 				string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
 				string serverDir = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0");
 				DataFolder = Path.Combine(Path.GetTempPath(), "standin" + Guid.NewGuid().ToString("N"));
@@ -36,17 +38,24 @@ namespace Tests
 				AppDomain.CurrentDomain.ProcessExit += delegate { try { _server.Kill(); } catch { } };
 				for (int i = 0; i < 100; i++)
 				{
-					try
-					{
-						using (new TcpClient("127.0.0.1", 5083))
-							return;
-					}
-					catch (SocketException)
-					{
-						Thread.Sleep(200);
-					}
+					if (PortOpen())
+						return;
+					Thread.Sleep(200);
 				}
 				throw new InvalidOperationException("The stand-in server did not start");
+			}
+		}
+
+		static bool PortOpen()
+		{
+			try
+			{
+				using (new TcpClient("127.0.0.1", 5083))
+					return true;
+			}
+			catch (SocketException)
+			{
+				return false;
 			}
 		}
 	}
