@@ -5,4 +5,4 @@ CREATE TABLE tbl_Account (id INTEGER PRIMARY KEY AUTOINCREMENT, tLogin TEXT UNIQ
 CREATE TABLE tbl_Config (tKey TEXT PRIMARY KEY, tValue TEXT);
 CREATE TABLE tbl_ProtectList (tLogin TEXT, tPath TEXT, bFolder INTEGER, bLive INTEGER);
 CREATE TABLE tbl_liveBackupFilesToBeProcessed (id INTEGER PRIMARY KEY AUTOINCREMENT, tLogin TEXT, tFileName TEXT, tDateChanged DATETIME);
-CREATE TABLE tbl_Recover (id_account INTEGER, tSysName TEXT, tClientFname TEXT, tSpace INTEGER, nVer INTEGER, tDateClient DATETIME, tVlistpk TEXT, tDeltapk TEXT);
+CREATE TABLE tbl_Recover (id_account INT, tSysName TEXT, tClientFname TEXT, tSpace INT, nVer INT, tDateClient DATETIME, tVlistpk TEXT, tDeltapk TEXT);

@@ -58,5 +58,25 @@ namespace Tests
 				return false;
 			}
 		}
+
+		/// <summary>Uploads the files for the login with the upload agent, as a backup of its protect list does.</summary>
+		public static void Upload(string login, string password, params string[] files)
+		{
+			EnsureStarted();
+			new CalnoNo.Account(login, password).Save();
+			CalnoNo.ValsafenClasses.DBManager.ExecuteWithParameters("DELETE FROM tbl_ProtectList WHERE tLogin = ?", login);
+			System.Collections.Specialized.StringCollection list = new System.Collections.Specialized.StringCollection();
+			list.AddRange(files);
+			CalnoNo.ValsafenClasses.ProtectListsService.AddToProtectLists(login, list, new System.Collections.Specialized.StringCollection());
+			ProcessStartInfo agent = new ProcessStartInfo("mono", "sosuploadagent.exe backupnow " + login);
+			agent.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			agent.UseShellExecute = false;
+			agent.RedirectStandardError = true;
+			Process process = Process.Start(agent);
+			string errors = process.StandardError.ReadToEnd();
+			process.WaitForExit();
+			if (process.ExitCode != 0)
+				throw new InvalidOperationException(errors);
+		}
 	}
 }

@@ -334,7 +334,7 @@ namespace PrinoVik
 		{
 			// Returns the last path segment and ignores one trailing backslash. "C:\Data\" gives
 			// "Data", "C:\" gives "C:", and a name without a backslash is returned as is.
-			int pos=pathName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+			int pos=pathName.LastIndexOfAny(ProtectManager.Separators);
 			if(-1==pos)
 				return pathName;
 
@@ -343,7 +343,7 @@ namespace PrinoVik
 			if(pos==pathName.Length-1)
 			{
 				ret=ret.Substring(0,ret.Length-1);
-				pos=ret.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+				pos=ret.LastIndexOfAny(ProtectManager.Separators);
 				if(-1==pos)
 					return ret;
 			}

@@ -191,7 +191,7 @@ namespace PrinoVik
 			{
 				// For "C:\a\b\" trimming and LastIndexOf give "C:\a\" as the first parent checked.
 				string p = SeppRemove(path);
-				int index = p.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+				int index = p.LastIndexOfAny(Separators);
 				while( index != -1 )
 				{
 					p = p.Substring(0,index+1);
@@ -226,21 +226,26 @@ namespace PrinoVik
 					this.OnChangeState(p,false);
 					// Prepares the next level up; ends when no backslash remains.
 					p = SeppRemove(p);
-					index = p.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+					index = p.LastIndexOfAny(Separators);
 				}
 			}
 			this.OnChangeState(path,isFile);
 		}
 
+		/// <summary>
+		/// Folder separators: the backslash of the recovery tree's paths and this system's one.
+		/// </summary>
+		public static readonly char[] Separators = { '\\', System.IO.Path.DirectorySeparatorChar };
+
 		public static string SeppAdd(string path)
 		{
-			if ( path.Length != 0 && path[path.Length-1] == System.IO.Path.DirectorySeparatorChar ) return path;
+			if ( path.Length != 0 && Array.IndexOf(Separators, path[path.Length-1]) >= 0 ) return path;
 			return path + System.IO.Path.DirectorySeparatorChar;
 		}
 		public static string SeppRemove(string path)
 		{
 			if ( path.Length == 0 ) return path;
-			if ( path[path.Length-1] == System.IO.Path.DirectorySeparatorChar ) return path.Substring(0,path.Length-1);
+			if ( Array.IndexOf(Separators, path[path.Length-1]) >= 0 ) return path.Substring(0,path.Length-1);
 			return path;
 		}
 

@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using CalnoNo;
+using CalnoNo.ServiceManager;
+using CyveTix;
+using CyveTix.Recovery;
+using NordaRix;
+using Xunit;
+
+namespace Tests
+{
+	public class WizardTests
+	{
+		public WizardTests()
+		{
+			StandInServer.EnsureStarted();
+		}
+
+		internal static void Pump(Func<bool> done, int seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		[Fact]
+		public void RecoveryWizardRunsItsStepsInOrderAndStopsWhereNextIsRefused()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "wiz" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "wizard-report.txt"), "report");
+			StandInServer.Upload("wizard", "wizard123", Path.Combine(folder, "wizard-report.txt"));
+
+			Account account = new Account("wizard", "wizard123");
+			using (WizardForm form = OnlineWizardFactory.Instance.CreateRecoveryBackupWizardForm(account))
+			{
+				form.Show();
+				Pump(() => form.CurrentStep == 0 && !LoadRecoveryDataService.IsRuning, 20);
+				Assert.Equal(0, form.CurrentStep);
+				Assert.IsType<OnlineRecoveryStep1>(form.WizardContainer.ContainerPanel.Controls[0]);
+
+				string unexpected = null;
+				System.Windows.Forms.Timer watch = UiHelper.OnForm<VALSAFENMessageBox>(box =>
+				{
+					unexpected = UiHelper.Find(box, "lblTextMessage").Text;
+					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
+				});
+				form.Next();
+				watch.Stop();
+				Assert.Null(unexpected);
+				Assert.Equal(1, form.CurrentStep);
+				OnlineRecoveryStep2 step2 = (OnlineRecoveryStep2)form.WizardContainer.ContainerPanel.Controls[0];
+
+				string refusal = null;
+				UiHelper.OnForm<VALSAFENMessageBox>(box =>
+				{
+					refusal = UiHelper.Find(box, "lblTextMessage").Text;
+					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
+				});
+				form.Next();
+				Assert.Equal(1, form.CurrentStep);
+				Assert.NotNull(refusal);
+
+				foreach (TreeNode node in ((PrinoVik.DirsAndFilesProtect)step2.Controls[0]).TreeViewControl.Nodes)
+					((PrinoVik.DirsAndFilesProtect)step2.Controls[0]).ProtectManager.AddProtectDir((string)node.Tag);
+				watch = UiHelper.OnForm<VALSAFENMessageBox>(box =>
+				{
+					unexpected = UiHelper.Find(box, "lblTextMessage").Text;
+					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
+				});
+				form.Next();
+				watch.Stop();
+				Assert.Null(unexpected);
+				Assert.Equal(2, form.CurrentStep);
+				Assert.Equal("Finish", form.WizardContainer.NextButton.Text);
+				form.Back();
+				Assert.Equal(1, form.CurrentStep);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void StartRefusesAWrongPassword()
+		{
+			string message = null;
+			UiHelper.OnForm<VALSAFENMessageBox>(box =>
+			{
+				message = UiHelper.Find(box, "lblTextMessage").Text;
+				((Button)UiHelper.Find(box, "btnOK")).PerformClick();
+			});
+			Assert.Equal(1, SStorage.Program.Main(new[] { "demo", "wrong", "backup" }));
+			Assert.Contains("incorrect", message);
+			foreach (Form form in Application.OpenForms)
+				Assert.IsNotType<WizardForm>(form);
+		}
+	}
+}
