@@ -24,7 +24,7 @@ namespace CalnoNo
 		public static void StartScheduledBackup(Form owner, Account account)
 		{
 			SysLog.Trace("Start the backup of " + account.Login);
-			Process.Start(Path.Combine(Application.StartupPath, "sosuploadagent.exe"), "backupnow \"" + account.Login + "\"");
+			Process.Start(Path.Combine(Services.VALSAFENApplicationPath, "sosuploadagent.exe"), "backupnow \"" + account.Login + "\"");
 		}
 
 		public static void WriteNumberOfAsyncThreads(string login, int threads)

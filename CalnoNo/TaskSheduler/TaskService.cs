@@ -55,7 +55,7 @@ namespace CalnoNo.TaskSheduler
 		{
 			try
 			{
-				return SaveTask(GetSOSUATaskName(login), Path.Combine(Application.StartupPath, "sosuploadagent.exe"),
+				return SaveTask(GetSOSUATaskName(login), Path.Combine(Services.VALSAFENApplicationPath, "sosuploadagent.exe"),
 					"backupnow \"" + login + "\"", Scheduler.OnlineTasksCreator, time.CreateTrigger(),
 					runWhenLoggedOff ? 0 : TaskFlags.RunOnlyIfLoggedOn, false);
 			}
@@ -73,7 +73,7 @@ namespace CalnoNo.TaskSheduler
 		/// </summary>
 		public static void RunLiveProtect(Control owner, Account account, bool hideTask)
 		{
-			string application = Path.Combine(Application.StartupPath, "LiveProtect.exe");
+			string application = Path.Combine(Services.VALSAFENApplicationPath, "LiveProtect.exe");
 			string parameters = account.Login + " \"" + AppSettings.ApplicationName + "\"";
 			SaveTask(AppSettings.ApplicationName + " LiveProtect " + account.Login, application, parameters,
 				Scheduler.LiveProtectTaskCreator, new Trigger(TriggerKind.AtLogon, DateTime.Now), TaskFlags.RunOnlyIfLoggedOn, hideTask);

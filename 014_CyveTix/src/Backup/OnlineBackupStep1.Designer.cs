@@ -523,7 +523,7 @@ namespace CyveTix.Backup
 			if (InvokeRequired)
 			{
 				EventHandler otherThreadDelegate = new EventHandler(FSCacheProcess_FinishAsyncCalculate);
-				Invoke(otherThreadDelegate, sender, e);
+				BeginInvoke(otherThreadDelegate, sender, e);
 				return;
 			}
 			timerProgress.Stop();
