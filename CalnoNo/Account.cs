@@ -85,14 +85,15 @@ namespace CalnoNo
 		}
 
 		/// <summary>
-		/// Where recovered files go by default: the saved one, or the default folder of the settings.
+		/// Where recovered files go by default: the saved one, else the default folder of the
+		/// settings, else the user's documents.
 		/// </summary>
 		public string RecoveryPath
 		{
 			get
 			{
 				if (_recoveryPath == null || _recoveryPath == string.Empty)
-					return AppSettings.DefaultFolder;
+					return AppSettings.DefaultFolder != null ? AppSettings.DefaultFolder : Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 				return _recoveryPath;
 			}
 			set { _recoveryPath = value; }
