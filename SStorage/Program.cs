@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CalnoNo;
 using CyveTix;
 using CyveTix.Backup;
+using LocalBackup;
 using LanriVo;
 using NordaRix;
 using ValsafenClientApi;
@@ -10,7 +11,8 @@ using ValsafenClientApi;
 namespace SStorage
 {
 	/// <summary>
-	/// SStorage &lt;login&gt; &lt;password&gt; backup|recovery: signs in and opens that wizard. With no
+	/// SStorage &lt;login&gt; &lt;password&gt; backup|recovery|localbackup|localrestore: signs in and
+	/// opens that wizard. With no
 	/// arguments it opens the online backup wizard for the last login's saved account.
 	/// </summary>
 	public class Program
@@ -34,7 +36,7 @@ namespace SStorage
 			}
 			else
 			{
-				VALSAFENMessageBox.Show(null, "Usage: SStorage <login> <password> backup|recovery", AppSettings.ApplicationCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				VALSAFENMessageBox.Show(null, "Usage: SStorage <login> <password> backup|recovery|localbackup|localrestore", AppSettings.ApplicationCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return 2;
 			}
 
@@ -65,6 +67,25 @@ namespace SStorage
 					break;
 				case "recovery":
 					form = OnlineWizardFactory.Instance.CreateRecoveryBackupWizardForm(account);
+					break;
+				case "localbackup":
+				case "localrestore":
+					try
+					{
+						LocalBackupStepForm local = new LocalBackupStepForm();
+						if (job == "localbackup")
+							local.LoadBackupUI();
+						else
+							local.LoadRestoreUI();
+						form = local;
+					}
+					catch (Exception ex)
+					{
+						// The local-backup wizard is an ActiveX control, which needs Windows.
+						SysLog.LogError(ex, "Cannot open the local-backup wizard");
+						new ShowException(ex).ShowDialog();
+						return 3;
+					}
 					break;
 				default:
 					VALSAFENMessageBox.Show(null, "Unknown wizard: " + job, AppSettings.ApplicationCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);

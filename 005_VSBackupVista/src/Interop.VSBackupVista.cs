@@ -102,7 +102,7 @@ namespace VSBackupVista {
         }
 
         public void Dispose() {
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -142,12 +142,13 @@ namespace VSBackupVista {
     [ComSourceInterfaces("VSBackupVista._IVSBackupEvents\0\0")]
     public class CVSBackupClass : IVSBackup, CVSBackup, _IVSBackupEvents_Event {
 
+        public virtual extern event _IVSBackupEvents_OnVistaProgressEventHandler OnVistaProgress;
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern void CopyFileW([In] [MarshalAs(UnmanagedType.BStr)] string szSourcePath, [In] [MarshalAs(UnmanagedType.BStr)] string szDestinationPath, out int bSuccess, [MarshalAs(UnmanagedType.BStr)] out string szErrorMessage);
     }
     
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IVSBackupEvents_OnVistaProgressEventHandler([In] [MarshalAs(UnmanagedType.BStr)] string szFileName, [In] int nTotalTransferredKB, [In] int nTotalFileSizeKB);
 }

@@ -30,7 +30,6 @@ namespace AXUTILITIESLib
     /// parameters must stay identical to the sink method.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _ILanriVoEvents_OnGetIPCMessageEventHandler([In] [MarshalAs(UnmanagedType.BStr)] string bstrMessage);
 
     /// <summary>

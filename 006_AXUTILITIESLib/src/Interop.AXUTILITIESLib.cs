@@ -163,7 +163,7 @@ namespace AXUTILITIESLib {
         }
 
         public void Dispose() {
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

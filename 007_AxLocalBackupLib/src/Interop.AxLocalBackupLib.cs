@@ -10,10 +10,15 @@ namespace AxLocalBackupLib
     [ClassInterface(ClassInterfaceType.None)]
     public class AxLocalBackupClass : _DAxLocalBackup, AxLocalBackup, _DAxLocalBackupEvents_Event
     {
+        [DispId(-501)]
+        public virtual extern uint BackColor { get; set; }
+
+        [DispId(4)]
+        public virtual extern string BackupRunner { get; }
+
         /// <summary>
-        /// The DispIds must match the control's dispatch table and _DAxLocalBackup. DispId 4 is not
-        /// used in either place, so keep the numbers as they are rather than renumbering them in
-        /// sequence.
+        /// The DispIds must match the control's dispatch table and _DAxLocalBackup (DispId 4 is
+        /// BackupRunner), so keep the numbers as they are rather than renumbering them in sequence.
         /// </summary>
         [DispId(1)] // ShowBackupUI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -60,6 +65,12 @@ namespace AxLocalBackupLib
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)] // IDispatch
     public interface _DAxLocalBackup
     {
+        [DispId(-501)]
+        uint BackColor { get; set; }
+
+        [DispId(4)]
+        string BackupRunner { get; }
+
         [DispId(1)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         void ShowBackupUI();
@@ -122,27 +133,21 @@ namespace AxLocalBackupLib
     /// its arguments straight through to them.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_BackupFinishedEventHandler(int hResult, [MarshalAs(UnmanagedType.BStr)] string pwcsDescription, bool bClose);
     
     [ComVisibleAttribute(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_BackupStartedEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName);
     
     [ComVisibleAttribute(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_DoShowScheduleEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName);
     
     [ComVisibleAttribute(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_OnCancelEventHandler();
     
     [ComVisibleAttribute(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_RestoreFinishedEventHandler(int hResult, [MarshalAs(UnmanagedType.BStr)] string pwcsDescription, bool bClose);
     
     [ComVisibleAttribute(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_RestoreStartedEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName);
     
     /// <summary>

@@ -15,6 +15,24 @@ namespace LocalBackupLib
     [ClassInterface(ClassInterfaceType.None)]
     public class AxLocalBackupClass : _DAxLocalBackup, AxLocalBackup, _DAxLocalBackupEvents_Event
     {
+        [DispId(-501)]
+        public virtual extern uint BackColor { get; set; }
+
+        [DispId(-513)]
+        public virtual extern uint ForeColor { get; set; }
+
+        [DispId(-512)]
+        public virtual extern stdole.StdFont Font { get; set; }
+
+        [DispId(4)]
+        public virtual extern string BackupRunner { get; }
+
+        [DispId(8)]
+        public virtual extern _WizardPageEnum CurrentWizardPage { get; }
+
+        [DispId(9)]
+        public virtual extern object CurrentWizardButtons { get; }
+
         /// <summary>
         /// Each DispId here must equal the one on the same method in _DAxLocalBackup. Dispatch
         /// calls bind by number, not by name, so a mismatch calls a different native method.
@@ -157,6 +175,24 @@ namespace LocalBackupLib
     [Guid("0108D3FE-FD1D-4E03-9170-58610B2DE944")]
     public interface _DAxLocalBackup
     {
+        [DispId(-501)]
+        uint BackColor { get; set; }
+
+        [DispId(-513)]
+        uint ForeColor { get; set; }
+
+        [DispId(-512)]
+        stdole.StdFont Font { get; set; }
+
+        [DispId(4)]
+        string BackupRunner { get; }
+
+        [DispId(8)]
+        _WizardPageEnum CurrentWizardPage { get; }
+
+        [DispId(9)]
+        object CurrentWizardButtons { get; }
+
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1)]
         void ShowBackupUI();
@@ -310,11 +346,9 @@ namespace LocalBackupLib
     /// These delegates are hidden from the type library and invisible to COM. They exist only so
     /// that managed code can subscribe to the event interface.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_BackupFinishedEventHandler(int hResult, [MarshalAs(UnmanagedType.BStr)] string pwcsDescription, bool bClose);
 
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_BackupStartedEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName);
 
@@ -322,19 +356,15 @@ namespace LocalBackupLib
     /// The ref parameter must remain ref in this delegate, or a handler's reply to ConfirmDialog is
     /// lost.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_ConfirmDialogEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName, int lType, ref int lpResult);
 
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_DoShowManageScheduleEventHandler();
 
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_DoShowScheduleEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName);
 
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_OnCancelEventHandler();
 
@@ -342,27 +372,21 @@ namespace LocalBackupLib
     /// The ref parameter must remain ref in this delegate, or a handler's timeout change is never
     /// returned to the control.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_OnQueryWaitTimeEventHandler(ref uint puiTimeout);
 
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_RestoreFinishedEventHandler(int hResult, [MarshalAs(UnmanagedType.BStr)] string pwcsDescription, bool bClose);
 
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_RestoreStartedEventHandler([MarshalAs(UnmanagedType.BStr)] string pwcsFileName);
 
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_WizardButtonStateChangedEventHandler(uint uPos);
 
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DAxLocalBackupEvents_WizardPageChangedEventHandler(_WizardPageEnum oldPage, _WizardPageEnum newPage);
 
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _DAxLocalBackupEvents_WizardPageControlChangedEventHandler(_WizardControlEnum Ctrl);
 
@@ -443,6 +467,12 @@ namespace LocalBackupLib
         ControlRadioCreateIncFromNew = 4,
         ControlRadioCreateIncFromExisting = 5,
         ControlListSelectBackupFileset = 6,
+        Nothing = ControlNone,
+        Snapshot = ControlRadioFullBackup,
+        Log = ControlRadioIncBackup,
+        DELSched = ControlRadioManageSchedules,
+        IncrementalBackup = ControlRadioCreateIncFromNew,
+        ExistingBackup = ControlRadioCreateIncFromExisting,
     }
 
     /// <summary>
@@ -467,5 +497,21 @@ namespace LocalBackupLib
         RestoreSettingsPage = 13,
         RestoreDestinationPage = 14,
         RestoreProgressPage = 15,
+        wpNothing = NothingPage,
+        wpBackupStart = BackupTypePage,
+        wpBackupManageSchedules = BackupManageSchedules,
+        wpBackupStorageLocation = BackupLocationPage,
+        wpBackupFileSet = BackupFilesetPage,
+        wpBackupPatternExclusion = BackupExcludesPage,
+        wpBackupFirstSnapshotSettings = BackupSettingsPage,
+        wpBackupPreviousPage = BackupPreviousPage,
+        wpBackupScheduler = BackupSchedulingPage,
+        wpBackupProgress = BackupProgressPage,
+        wpRestoreStorageLocation = RestoreLocationPage,
+        wpRestoreMode = RestoreModePage,
+        wpRestoreFileSet = RestoreFilesetPage,
+        wpRestoreSettings = RestoreSettingsPage,
+        wpRestoreTargetFileSystem = RestoreDestinationPage,
+        wpRestoreProgress = RestoreProgressPage,
     }
 }

@@ -53,7 +53,7 @@ namespace BackupEngineLib
 		}
 		
 		public void Dispose() {
-			this.Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 		

@@ -232,7 +232,6 @@ namespace BackupEngineLib
     /// <summary>
     /// Hidden from COM; used only by the managed sink helper to surface progress callbacks.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void IProgressNotify_OnProgressEventHandler([In] uint dwProgressCurrent, [In] uint dwProgressMaximum, [In] int fAccurate, [In] int fOwner);
 
