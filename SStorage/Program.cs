@@ -8,6 +8,9 @@ using LanriVo;
 using NordaRix;
 using ValsafenClientApi;
 
+[assembly: System.Reflection.AssemblyVersion("1.0.0.0")]
+[assembly: System.Reflection.AssemblyFileVersion("1.0.0.0")]
+
 namespace SStorage
 {
 	/// <summary>

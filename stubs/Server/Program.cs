@@ -6,6 +6,7 @@ using Server;
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddSoapCore();
 builder.Services.AddSingleton(new Store(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data")));
+builder.Services.AddHttpContextAccessor();
 builder.Services.AddSingleton<IUserService, UserService>();
 var app = builder.Build();
 // --parent <pid>: the server ends with the process that started it (the test run).
@@ -20,4 +21,7 @@ if (builder.Configuration["parent"] is string parent)
 		}
 	});
 ((IApplicationBuilder)app).UseSoapEndpoint<IUserService>("/UserService.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+// The update packages the update service names.
+app.MapGet("/packages/{name}", (string name, Store store) =>
+	File.Exists(store.PackageFile(name)) ? Results.File(store.PackageFile(name), "application/zip") : Results.NotFound());
 app.Run();

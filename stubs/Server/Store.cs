@@ -66,4 +66,18 @@ public class Store
 			return versions.Count - kept.Count;
 		}
 	}
+
+	/// <summary>update.tsv's first line that is not a comment; null without one.</summary>
+	public string[] Update()
+	{
+		string file = Path.Combine(Folder, "update.tsv");
+		if (!File.Exists(file))
+			return null;
+		return File.ReadAllLines(file).Where(l => l.Length > 0 && !l.StartsWith('#')).Select(l => l.Split('\t')).FirstOrDefault();
+	}
+
+	public string PackageFile(string name)
+	{
+		return Path.Combine(Folder, "packages", Path.GetFileName(name));
+	}
 }

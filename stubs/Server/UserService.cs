@@ -22,6 +22,9 @@ public interface IUserService
 
 	[OperationContract(Action = UserService.Ns + "/DeleteVersions")]
 	int DeleteVersions(string UserName, string Password, string[] Keys);
+
+	[OperationContract(Action = UserService.Ns + "/IsThereUpdateForThisVersion4")]
+	bool IsThereUpdateForThisVersion4(string CurrentVersionNumber, string CustomerTypeCode, out string UrlToDownload, out string Md5, out string LatestVersionNumber, out bool IsCumpulsoryUpdate);
 }
 
 public class FileVersion
@@ -44,10 +47,12 @@ public class UserService : IUserService
 {
 	public const string Ns = "http://www.service-vendor.example/UMS/UserService";
 	private readonly Store _store;
+	private readonly IHttpContextAccessor _http;
 
-	public UserService(Store store)
+	public UserService(Store store, IHttpContextAccessor http)
 	{
 		_store = store;
+		_http = http;
 	}
 
 	public bool AuthenticateUser(string UserName, string Password)
@@ -96,5 +101,24 @@ public class UserService : IUserService
 	{
 		CheckUser(UserName, Password);
 		return _store.DeleteVersions(UserName, Keys ?? new string[0]);
+	}
+
+	/// <summary>update.tsv: latest version, package file (under packages/), compulsory. The MD5 is the package's.</summary>
+	public bool IsThereUpdateForThisVersion4(string CurrentVersionNumber, string CustomerTypeCode, out string UrlToDownload, out string Md5, out string LatestVersionNumber, out bool IsCumpulsoryUpdate)
+	{
+		UrlToDownload = Md5 = LatestVersionNumber = string.Empty;
+		IsCumpulsoryUpdate = false;
+		string[] update = _store.Update();
+		if (update == null)
+			return false;
+		LatestVersionNumber = update[0];
+		IsCumpulsoryUpdate = update.Length > 2 && update[2] == "true";
+		string package = _store.PackageFile(update[1]);
+		using (var md5 = System.Security.Cryptography.MD5.Create())
+		using (var stream = File.OpenRead(package))
+			Md5 = Convert.ToHexString(md5.ComputeHash(stream));
+		var request = _http.HttpContext.Request;
+		UrlToDownload = request.Scheme + "://" + request.Host + "/packages/" + update[1];
+		return new Version(LatestVersionNumber) > new Version(CurrentVersionNumber);
 	}
 }
