@@ -21,6 +21,7 @@ namespace Tests
 		[Fact]
 		public void CurrentVersionIsEmptyWithoutTheVersionKey()
 		{
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\VALSAFEN").DeleteValue("Version", false);
 			Assert.True(string.IsNullOrEmpty(Services.CurrentVersion));
 		}
 
