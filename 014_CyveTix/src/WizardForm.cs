@@ -108,6 +108,19 @@ namespace CyveTix
 				GoToStep(_currentStep - 1);
 		}
 
+		/// <summary>
+		/// The steps not shown at the end are not children of the form: they are disposed here.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				foreach (BaseWizardStep step in _steps)
+					step.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		private void WizardContainer_ClickNext(object sender, EventArgs e)
 		{
 			Next();

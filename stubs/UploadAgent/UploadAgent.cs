@@ -21,6 +21,8 @@ namespace UploadAgent
 		public FileService()
 		{
 			Url = AppSettings.UrlWSUserService;
+			// Uploads are sent at once, without waiting for "100 Continue" first.
+			System.Net.ServicePointManager.Expect100Continue = false;
 		}
 
 		[SoapDocumentMethod(Ns + "/UploadFile", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]

@@ -8,6 +8,9 @@
 #include <stdio.h>
 #include <ctype.h>
 #include <sys/stat.h>
+#include <stdlib.h>
+#include <errno.h>
+#include <unistd.h>
 
 static unsigned int fpu_word = 0x0008001F;
 
@@ -133,4 +136,92 @@ long SendMessage(void *hwnd, int msg, unsigned long wparam, void *lparam)
 int ReleaseCapture(void)
 {
 	return 1;
+}
+
+typedef unsigned int (*PROGRESS_ROUTINE)(long long totalFileSize, long long totalBytesTransferred, long long streamSize,
+	long long streamBytesTransferred, unsigned int streamNumber, unsigned int callbackReason, void *sourceFile,
+	void *destinationFile, void *data);
+
+#define COPY_FILE_FAIL_IF_EXISTS 1
+#define PROGRESS_CONTINUE 0
+#define PROGRESS_CANCEL 1
+#define PROGRESS_STOP 2
+#define PROGRESS_QUIET 3
+#define CALLBACK_CHUNK_FINISHED 0
+#define CALLBACK_STREAM_SWITCH 1
+
+static char *unix_path(const char *path)
+{
+	char *result = strdup(path), *c;
+	for (c = result; *c; c++)
+		if (*c == '\\')
+			*c = '/';
+	return result;
+}
+
+/*
+ * kernel32 CopyFileEx: copies in 64 KB chunks, calling the progress routine after each one; a cancel flag or a
+ * PROGRESS_CANCEL/STOP answer ends the copy, and a cancelled copy leaves no partial destination.
+ */
+int CopyFileEx(const char *existingName, const char *newName, PROGRESS_ROUTINE progress, void *data, int *cancel, unsigned int flags)
+{
+	char *source = unix_path(existingName), *target = unix_path(newName);
+	FILE *in = NULL, *out = NULL;
+	char buffer[65536];
+	struct stat st;
+	long long done = 0, total;
+	size_t n;
+	int ok = 0, quiet = 0, keep = 0;
+	unsigned int reason = CALLBACK_STREAM_SWITCH, answer;
+
+	if (stat(source, &st) != 0 || (in = fopen(source, "rb")) == NULL)
+		goto end;
+	if ((flags & COPY_FILE_FAIL_IF_EXISTS) && access(target, F_OK) == 0)
+	{
+		errno = EEXIST;
+		goto end;
+	}
+	if ((out = fopen(target, "wb")) == NULL)
+		goto end;
+	total = st.st_size;
+	for (;;)
+	{
+		if (progress != NULL && !quiet)
+		{
+			answer = progress(total, done, total, done, 1, reason, NULL, NULL, data);
+			reason = CALLBACK_CHUNK_FINISHED;
+			if (answer == PROGRESS_QUIET)
+				quiet = 1;
+			else if (answer == PROGRESS_CANCEL || answer == PROGRESS_STOP)
+			{
+				keep = answer == PROGRESS_STOP;
+				errno = ECANCELED;
+				goto end;
+			}
+		}
+		if (cancel != NULL && *cancel)
+		{
+			errno = ECANCELED;
+			goto end;
+		}
+		if (done == total)
+			break;
+		n = fread(buffer, 1, sizeof(buffer), in);
+		if (n == 0 || fwrite(buffer, 1, n, out) != n)
+			goto end;
+		done += n;
+	}
+	ok = 1;
+end:
+	if (in != NULL)
+		fclose(in);
+	if (out != NULL)
+	{
+		fclose(out);
+		if (!ok && !keep)
+			unlink(target);
+	}
+	free(source);
+	free(target);
+	return ok;
 }

@@ -62,6 +62,7 @@ namespace CyveTix.Recovery
 		{
 			if( disposing )
 			{
+				LoadRecoveryDataService.Finish -= new EventHandler(LoadRecoveryDataService_Finish);
 				if(components != null)
 				{
 					components.Dispose();
