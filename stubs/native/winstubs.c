@@ -11,6 +11,7 @@
 #include <stdlib.h>
 #include <errno.h>
 #include <unistd.h>
+#include <sys/wait.h>
 
 static unsigned int fpu_word = 0x0008001F;
 
@@ -224,4 +225,74 @@ end:
 	free(source);
 	free(target);
 	return ok;
+}
+
+/*
+ * AceV2.Dll (ACE archives): extraction is handed to Debian's unace program; the archive's files go under
+ * DestinationDir (without their folders when ExcludePath). Listing and testing are not offered here, and the
+ * DLL never exported a function to add to an archive.
+ */
+#pragma pack(push, 1)
+typedef struct {
+	char *SourceDir;
+	char *FileList;
+	char *ExcludeList;
+	int FullMatch;
+	int RecurseSubDirs;
+	unsigned char Reserved[60];
+	char *DestinationDir;
+	int ExcludePath;
+	char *DecryptPassword;
+	unsigned char Reserved2[64];
+} ACE_EXTRACT;
+#pragma pack(pop)
+
+#define ACE_ERROR_NOERROR 0
+#define ACE_ERROR_OPEN 5
+#define ACE_ERROR_OTHER 10
+
+int ACEInitDll(void *data)
+{
+	return ACE_ERROR_NOERROR;
+}
+
+int ACEReadArchiveData(const char *archiveName, void *data)
+{
+	return ACE_ERROR_OTHER;
+}
+
+int ACEList(const char *archiveName, void *list)
+{
+	return ACE_ERROR_OTHER;
+}
+
+int ACETest(const char *archiveName, void *test)
+{
+	return ACE_ERROR_OTHER;
+}
+
+int ACEExtract(const char *archiveName, ACE_EXTRACT *extract)
+{
+	char *archive = unix_path(archiveName), *folder = unix_path(extract->DestinationDir), *target;
+	pid_t child;
+	int status = -1;
+
+	target = malloc(strlen(folder) + 2);
+	sprintf(target, "%s/", folder);
+	child = fork();
+	if (child == 0)
+	{
+		if (chdir(folder) != 0)
+			_exit(127);
+		execlp("unace", "unace", extract->ExcludePath ? "e" : "x", "-y", archive, target, (char *)NULL);
+		_exit(127);
+	}
+	if (child > 0)
+		waitpid(child, &status, 0);
+	free(archive);
+	free(folder);
+	free(target);
+	if (status == -1 || !WIFEXITED(status) || WEXITSTATUS(status) == 127)
+		return ACE_ERROR_OPEN;
+	return WEXITSTATUS(status) == 0 ? ACE_ERROR_NOERROR : ACE_ERROR_OTHER;
 }

@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using AceDllWrapped;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// No ACE archive can be made here (no ACE compressor is served), so extraction is followed
+	/// through the code on a file that is not an archive.
+	/// </summary>
+	public class AceTests
+	{
+		[Fact]
+		public void ExtractionGoesThroughTheDllAndAddingIsNotSupported()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "ace" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			string notAnArchive = Path.Combine(folder, "plain.ace");
+			File.WriteAllText(notAnArchive, "not an ACE archive");
+
+			AceWrap ace = new AceWrap();
+			Assert.True(ace.CallAceInitDll(folder));
+			Assert.False(ace.CallAceExtract(notAnArchive, Path.Combine(folder, "out"), 0));
+			Assert.False(ace.CallAceAdd(notAnArchive, Path.Combine(folder, "plain.txt"), "", 0, false));
+			Assert.False(Directory.Exists(Path.Combine(folder, "out")) && Directory.GetFiles(Path.Combine(folder, "out")).Length > 0);
+			Directory.Delete(folder, true);
+		}
+	}
+}
