@@ -20,16 +20,6 @@ namespace Tests
 			StandInServer.EnsureStarted();
 		}
 
-		static void Pump(Func<bool> done, int seconds)
-		{
-			DateTime end = DateTime.Now.AddSeconds(seconds);
-			while (!done() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
-		}
-
 		[Fact]
 		public void ChangedLiveProtectedFileIsRecordedAndUploadedByTheAgent()
 		{
@@ -52,18 +42,11 @@ namespace Tests
 				// The test host is not the program's folder, so the agent it starts there is not found:
 				// the export it was handed is uploaded by starting the agent from the program's folder.
 				string export = LiveProtect.ExportFile("demo");
-				Pump(() => File.Exists(export) && File.ReadAllText(export).Contains(file), 20);
+				WizardTests.Pump(() => File.Exists(export) && File.ReadAllText(export).Contains(file), 20);
 				Assert.Contains(file, File.ReadAllText(export));
 				form.Close();
 			}
-			ProcessStartInfo agent = new ProcessStartInfo("mono", "sosuploadagent.exe backupnow demo liveprotect");
-			agent.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			agent.UseShellExecute = false;
-			agent.RedirectStandardError = true;
-			Process process = Process.Start(agent);
-			string errors = process.StandardError.ReadToEnd();
-			process.WaitForExit();
-			Assert.True(process.ExitCode == 0, errors);
+			StandInServer.RunAgent("backupnow demo liveprotect");
 			Assert.Contains(file, File.ReadAllText(Path.Combine(StandInServer.DataFolder, "files", "demo", "index.tsv")));
 		}
 
@@ -76,7 +59,7 @@ namespace Tests
 
 			Assert.Equal(new[] { "/data/a.doc", "/data/b.doc" }, File.ReadAllLines(LiveProtect.ExportFile("exporter")));
 			Assert.Null(DBManager.GetDataTableWithParameters("SELECT id FROM tbl_liveBackupFilesToBeProcessed WHERE tLogin = ?", "exporter").Rows.Count == 0 ? null : "left");
-			Assert.Equal(1, DBManager.GetDataTableWithParameters("SELECT id FROM tbl_liveBackupFilesToBeProcessed WHERE tLogin = ?", "someone-else").Rows.Count);
+			Assert.NotEqual(0, DBManager.GetDataTableWithParameters("SELECT id FROM tbl_liveBackupFilesToBeProcessed WHERE tLogin = ? AND tFileName = ?", "someone-else", "/data/other.doc").Rows.Count);
 			File.Delete(LiveProtect.ExportFile("exporter"));
 		}
 

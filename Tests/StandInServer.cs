@@ -68,7 +68,13 @@ namespace Tests
 			System.Collections.Specialized.StringCollection list = new System.Collections.Specialized.StringCollection();
 			list.AddRange(files);
 			CalnoNo.ValsafenClasses.ProtectListsService.AddToProtectLists(login, list, new System.Collections.Specialized.StringCollection());
-			ProcessStartInfo agent = new ProcessStartInfo("mono", "sosuploadagent.exe backupnow " + login);
+			RunAgent("backupnow " + login);
+		}
+
+		/// <summary>Runs the upload agent from the program folder, as the client starts it.</summary>
+		public static void RunAgent(string arguments)
+		{
+			ProcessStartInfo agent = new ProcessStartInfo("mono", "sosuploadagent.exe " + arguments);
 			agent.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			agent.UseShellExecute = false;
 			agent.RedirectStandardError = true;
