@@ -80,10 +80,18 @@ namespace Tests
 		[Fact]
 		public void CancelStopsAndLeavesNoPartialFile()
 		{
-			string source = Source("big.bin", 64 * 1024 * 1024);
+			string source = Source("big.bin", 16 * 1024 * 1024);
 			VSBackup.VSBackup backup = Backup();
-			backup.OnCopyProgress += delegate { backup.CancelCopy(); };
+			ManualResetEvent copying = new ManualResetEvent(false), cancelled = new ManualResetEvent(false);
+			backup.OnCopyProgress += delegate
+			{
+				copying.Set();
+				cancelled.WaitOne(5000);
+			};
 			backup.CopyFile(source, Target("big.bin"));
+			Assert.True(copying.WaitOne(10000));
+			backup.CancelCopy();
+			cancelled.Set();
 			WaitFor(() => { lock (_completed) return _completed.Count == 1; });
 
 			Assert.Equal(CopyResult.Cancelled, _lastResult);
