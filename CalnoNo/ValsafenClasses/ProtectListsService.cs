@@ -37,10 +37,13 @@ namespace CalnoNo.ValsafenClasses
 
 		private static void AddPaths(string login, StringCollection paths, bool folders, bool live)
 		{
+			StringCollection stored = GetProtectList(login, folders, live);
 			foreach (string path in paths)
 			{
-				if (!GetProtectList(login, folders, live).Contains(path))
-					DBManager.ExecuteWithParameters("INSERT INTO tbl_ProtectList (tLogin, tPath, bFolder, bLive) VALUES (?, ?, ?, ?)", login, path, folders ? 1 : 0, live ? 1 : 0);
+				if (stored.Contains(path))
+					continue;
+				DBManager.ExecuteWithParameters("INSERT INTO tbl_ProtectList (tLogin, tPath, bFolder, bLive) VALUES (?, ?, ?, ?)", login, path, folders ? 1 : 0, live ? 1 : 0);
+				stored.Add(path);
 			}
 		}
 
