@@ -51,11 +51,7 @@ namespace Tests
 		static string Next(WizardForm form)
 		{
 			string message = null;
-			Timer watch = UiHelper.OnForm<VALSAFENMessageBox>(box =>
-			{
-				message = UiHelper.Find(box, "lblTextMessage").Text;
-				((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-			});
+			Timer watch = UiHelper.AnswerOk(text => message = text);
 			form.WizardContainer.NextButton.PerformClick();
 			WizardTests.Pump(() => false, 1);
 			watch.Stop();

@@ -23,11 +23,7 @@ namespace Tests
 			Assert.Throws<ValsafenApiException>(() => ClientAPI.Login("demo", "wrong"));
 
 			string notice = null;
-			UiHelper.OnForm<VALSAFENMessageBox>(box =>
-			{
-				notice = UiHelper.Find(box, "lblTextMessage").Text;
-				((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-			});
+			UiHelper.AnswerOk(text => notice = text);
 			Assert.False(ClientAPI.Initialize("expired", "expired123"));
 			Assert.Contains("expired", notice);
 		}

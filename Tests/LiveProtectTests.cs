@@ -67,11 +67,7 @@ namespace Tests
 		public void WrongArgumentCountShowsTheErrorAndEndsWithoutAForm()
 		{
 			string shown = null;
-			UiHelper.OnForm<VALSAFENMessageBox>(box =>
-			{
-				shown = UiHelper.Find(box, "lblTextMessage").Text;
-				((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-			});
+			UiHelper.AnswerOk(text => shown = text);
 			MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
 			main.Invoke(null, new object[] { new string[] { "only-login" } });
 

@@ -46,11 +46,7 @@ namespace Tests
 				form.Show();
 
 				string message = null;
-				UiHelper.OnForm<VALSAFENMessageBox>(box =>
-				{
-					message = UiHelper.Find(box, "lblTextMessage").Text;
-					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-				});
+				UiHelper.AnswerOk(text => message = text);
 				name.Text = "bad:name";
 				Assert.False(summary.IsValid());
 				Assert.Contains("Schedule name", message);

@@ -33,5 +33,15 @@ namespace Tests
 			timer.Start();
 			return timer;
 		}
+
+		/// <summary>Answers the next message box with OK, handing its text to seen.</summary>
+		public static Timer AnswerOk(Action<string> seen)
+		{
+			return OnForm<NordaRix.VALSAFENMessageBox>(box =>
+			{
+				seen(Find(box, "lblTextMessage").Text);
+				((Button)Find(box, "btnOK")).PerformClick();
+			});
+		}
 	}
 }

@@ -45,11 +45,7 @@ namespace Tests
 				Assert.IsType<OnlineRecoveryStep1>(form.WizardContainer.ContainerPanel.Controls[0]);
 
 				string unexpected = null;
-				System.Windows.Forms.Timer watch = UiHelper.OnForm<VALSAFENMessageBox>(box =>
-				{
-					unexpected = UiHelper.Find(box, "lblTextMessage").Text;
-					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-				});
+				System.Windows.Forms.Timer watch = UiHelper.AnswerOk(text => unexpected = text);
 				form.Next();
 				watch.Stop();
 				Assert.Null(unexpected);
@@ -57,22 +53,14 @@ namespace Tests
 				OnlineRecoveryStep2 step2 = (OnlineRecoveryStep2)form.WizardContainer.ContainerPanel.Controls[0];
 
 				string refusal = null;
-				UiHelper.OnForm<VALSAFENMessageBox>(box =>
-				{
-					refusal = UiHelper.Find(box, "lblTextMessage").Text;
-					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-				});
+				UiHelper.AnswerOk(text => refusal = text);
 				form.Next();
 				Assert.Equal(1, form.CurrentStep);
 				Assert.NotNull(refusal);
 
 				foreach (TreeNode node in ((PrinoVik.DirsAndFilesProtect)step2.Controls[0]).TreeViewControl.Nodes)
 					((PrinoVik.DirsAndFilesProtect)step2.Controls[0]).ProtectManager.AddProtectDir((string)node.Tag);
-				watch = UiHelper.OnForm<VALSAFENMessageBox>(box =>
-				{
-					unexpected = UiHelper.Find(box, "lblTextMessage").Text;
-					((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-				});
+				watch = UiHelper.AnswerOk(text => unexpected = text);
 				form.Next();
 				watch.Stop();
 				Assert.Null(unexpected);
@@ -88,11 +76,7 @@ namespace Tests
 		public void StartRefusesAWrongPassword()
 		{
 			string message = null;
-			UiHelper.OnForm<VALSAFENMessageBox>(box =>
-			{
-				message = UiHelper.Find(box, "lblTextMessage").Text;
-				((Button)UiHelper.Find(box, "btnOK")).PerformClick();
-			});
+			UiHelper.AnswerOk(text => message = text);
 			Assert.Equal(1, SStorage.Program.Main(new[] { "demo", "wrong", "backup" }));
 			Assert.Contains("incorrect", message);
 			foreach (Form form in Application.OpenForms)
