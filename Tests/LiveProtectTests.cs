@@ -23,9 +23,9 @@ namespace Tests
 		[Fact]
 		public void ChangedLiveProtectedFileIsRecordedAndUploadedByTheAgent()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "lp" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "lp" + Guid.NewGuid().ToString("N"), "MixedCase");
 			Directory.CreateDirectory(folder);
-			string file = Path.Combine(folder, "watched.txt");
+			string file = Path.Combine(folder, "Doc.txt");
 			File.WriteAllText(file, "first");
 			new Account("demo", "demo123").Save();
 			DBManager.ExecuteWithParameters("INSERT INTO tbl_ProtectList (tLogin, tPath, bFolder, bLive) VALUES (?, ?, 0, 1)", "demo", file);

@@ -103,7 +103,6 @@ namespace Tests
 
 			Assert.Null(KeyOf(Path.Combine(_folder, _token + "report.doc"), 2));
 			Assert.NotNull(KeyOf(Path.Combine(_folder, _token + "report.doc"), 1));
-			LoadRecoveryDataService.GetRecoverDatainThread(_account).Join();
 			Assert.Equal(1, Search(_token + "report", "", 0));
 		}
 	}

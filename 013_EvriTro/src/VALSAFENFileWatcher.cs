@@ -69,11 +69,12 @@ namespace EvriTro
 		}
 		
 		/// <summary>
-		/// Lower-cases the path and ignores it if already watched. The filter is the exact file
-		/// name, so the watcher only sees that one file.
+		/// Keys the path lower-cased and ignores it if already watched. The watcher gets the folder
+		/// and the exact file name as given, so it only sees that one file.
 		/// </summary>
 		public void WatchFile(string fileName)
 		{
+			FileInfo given=new FileInfo(fileName);
 			fileName=fileName.ToLower();
 			if(_watchedFiles.ContainsKey(fileName))
 			{
@@ -89,8 +90,8 @@ namespace EvriTro
 			}
 
 			FileSystemWatcher watcher=new FileSystemWatcher();
-			watcher.Path=fi.DirectoryName;
-			watcher.Filter=fi.Name;
+			watcher.Path=given.DirectoryName;
+			watcher.Filter=given.Name;
 			watcher.Changed += new FileSystemEventHandler(OnFileChanged);
 			watcher.Deleted +=new FileSystemEventHandler(OnFileDeleted);
 			watcher.Renamed += new RenamedEventHandler(OnFileRenamed);

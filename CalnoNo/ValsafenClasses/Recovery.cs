@@ -156,7 +156,8 @@ namespace CalnoNo.Delete
 		}
 
 		/// <summary>
-		/// After the user confirms, deletes those versions on the server; true when any was deleted.
+		/// After the user confirms, deletes those versions on the server and from tbl_Recover; true
+		/// when any was deleted.
 		/// </summary>
 		public static bool DeleteFiles(Form owner, Account account, StringCollectionCollection pkGroups)
 		{
@@ -173,7 +174,11 @@ namespace CalnoNo.Delete
 			keys.CopyTo(array, 0);
 			try
 			{
-				return new Proxy().ReCreateProxy(null, account.Login, account.Password, null).DeleteVersions(array) > 0;
+				int deleted = new Proxy().ReCreateProxy(null, account.Login, account.Password, null).DeleteVersions(array);
+				// The caller reloads its list from tbl_Recover, so the deleted versions leave it too.
+				foreach (string key in array)
+					DBManager.ExecuteWithParameters("DELETE FROM tbl_Recover WHERE id_account = ? AND tVlistpk = ?", account.id, key);
+				return deleted > 0;
 			}
 			catch (Exception ex)
 			{
