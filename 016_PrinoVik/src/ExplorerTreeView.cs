@@ -213,6 +213,8 @@ namespace PrinoVik
 					// The display text uses SeppRemove, while the tag and the state lookup use
 					// SeppAdd on the same name.
 					node=Nodes.Add(ProtectManager.SeppRemove(dirName));
+					// The root volume on Linux has an empty name; it reads as its path, "/".
+					if(node.Text.Length==0)node.Text=ProtectManager.SeppAdd(dirName);
 
 					#region There was have a trouble... we have to check two different path.
                     // but this trouble is not iself
