@@ -86,9 +86,13 @@ namespace PrinoVik.EditingListView
 		protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
 		{
 			CustomDrawEventArgs args = new CustomDrawEventArgs(e.Item, e.ColumnIndex, e.Graphics, e.Bounds);
-			args.Cancel = true;
+			// A handler draws the cell itself unless it sets Cancel. Mono shares one Graphics
+			// across a row's cells, so its state is restored after each handler.
+			args.Cancel = CustomDraw == null;
+			System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
 			if (CustomDraw != null)
 				CustomDraw(this, args);
+			e.Graphics.Restore(state);
 			e.DrawDefault = args.Cancel;
 			base.OnDrawSubItem(e);
 		}
