@@ -185,7 +185,6 @@ namespace CyveTix
 	{
 		private IxroTixSteps ucIxroTixSteps;
 		private RichTextBoxNotEdit rtbFooter;
-		private string _wizardName;
 
 		public IxroTixWizardContainer()
 		{
@@ -207,11 +206,7 @@ namespace CyveTix
 
 		public string WizardName
 		{
-			set
-			{
-				_wizardName = value;
-				TitleText = value;
-			}
+			set { TitleText = value; }
 		}
 
 		public override void SetStep(BaseWizardStep wizardStep)

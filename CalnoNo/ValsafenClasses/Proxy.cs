@@ -62,11 +62,6 @@ namespace CalnoNo.ValsafenClasses
 			this.Url = AppSettings.UrlWSUserService;
 		}
 
-		public string Login
-		{
-			get { return _login; }
-		}
-
 		/// <summary>
 		/// A new proxy bound to the account's credentials, through the given web proxy (null: the
 		/// default one) and URL (null: from the settings).

@@ -1,3 +1,4 @@
+// Part of the stand-in for the service's web server (not the project's code): its plain-file data store.
 namespace Server;
 
 /// <summary>The stand-in server's data: accounts.tsv (login, password, status, available KB, e-mail).</summary>

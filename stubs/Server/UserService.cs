@@ -1,3 +1,4 @@
+// Part of the stand-in for the service's web server (not the project's code): the SOAP methods the clients call.
 using System.ServiceModel;
 
 namespace Server;

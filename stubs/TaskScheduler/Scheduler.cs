@@ -83,7 +83,6 @@ namespace TaskScheduler
 		public string Creator;
 		public TaskFlags Flags;
 		public bool Hidden;
-		public string AccountName;
 
 		internal SchedulerTask(string name)
 		{
@@ -116,9 +115,9 @@ namespace TaskScheduler
 			}
 		}
 
+		/// <summary>Tasks here are not run, so the account is not kept.</summary>
 		public void SetAccountInformation(string accountName, string password)
 		{
-			AccountName = accountName;
 		}
 
 		public void Save()

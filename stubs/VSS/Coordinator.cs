@@ -15,10 +15,8 @@ namespace VSS2003
 
 	public struct _VSS_SNAPSHOT_PROP
 	{
-		public Guid m_SnapshotId;
 		public Guid m_SnapshotSetId;
 		public string m_pwszSnapshotDeviceObject;
-		public string m_pwszOriginalVolumeName;
 	}
 
 	public interface IVssAsync
@@ -65,9 +63,7 @@ namespace VSS2003
 		{
 			pSnapshotId = Guid.NewGuid();
 			_VSS_SNAPSHOT_PROP prop = new _VSS_SNAPSHOT_PROP();
-			prop.m_SnapshotId = pSnapshotId;
 			prop.m_SnapshotSetId = _set;
-			prop.m_pwszOriginalVolumeName = pwszVolumeName;
 			// The device object is named like the volume without its closing separator, so the
 			// file's path on the volume can follow it.
 			prop.m_pwszSnapshotDeviceObject = pwszVolumeName.TrimEnd('\\', '/');

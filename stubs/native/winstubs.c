@@ -1,6 +1,7 @@
 /*
  * Stand-in for the Windows DLL entry points the project reaches by DllImport
- * (msvcrt _controlfp, shell32 SHGetFileInfo/ExtractIconEx, user32 SendMessage/ReleaseCapture).
+ * (msvcrt _controlfp, shell32 SHGetFileInfo/ExtractIconEx, user32 SendMessage/ReleaseCapture,
+ * kernel32 CopyFileEx, and AceV2.Dll ACEInitDll/ACEExtract).
  * Not the Windows code: it does the plain work on Linux. Mapped by <dllmap> in the assemblies' .config files.
  */
 #include <string.h>
@@ -254,21 +255,6 @@ typedef struct {
 int ACEInitDll(void *data)
 {
 	return ACE_ERROR_NOERROR;
-}
-
-int ACEReadArchiveData(const char *archiveName, void *data)
-{
-	return ACE_ERROR_OTHER;
-}
-
-int ACEList(const char *archiveName, void *list)
-{
-	return ACE_ERROR_OTHER;
-}
-
-int ACETest(const char *archiveName, void *test)
-{
-	return ACE_ERROR_OTHER;
 }
 
 int ACEExtract(const char *archiveName, ACE_EXTRACT *extract)

@@ -73,19 +73,6 @@ namespace LanriVo
 			_LogFileName	= result + time + ".log";
 		}
 		
-		public static void SetPathToRoot()
-		{
-			SetPathToLogs(System.Windows.Forms.Application.ProductName, true);
-		}
-
-		public static void SetPathToLogs(string logFileName, bool storeAtRoot)
-		{
-			if (storeAtRoot)
-				SetPathToLogs(Services.VALSAFENApplicationPath, logFileName);
-			else
-				SetPathToLogs(logFileName);
-		}
-
 		static StringCollection GetDllVersions(string dirName)
 		{
 			StringCollection result = new StringCollection();
