@@ -51,6 +51,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DeletedWatchedFileInAFolderWithCapitalsIsReportedAndUnwatched()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "lp" + Guid.NewGuid().ToString("N"), "Cap");
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, "Report.txt");
+			File.WriteAllText(file, "report");
+			VALSAFENFileWatcher watcher = new VALSAFENFileWatcher();
+			string removed = null;
+			watcher.FileRemoved += args => removed = args.fileName;
+			watcher.WatchFile(file);
+
+			File.Delete(file);
+			WizardTests.Pump(() => removed != null, 10);
+			Assert.Equal(file, removed);
+			Assert.Empty(watcher.WatchedFiles);
+		}
+
+		[Fact]
 		public void ExportHandsTheLoginsRecordedFilesToTheAgent()
 		{
 			LiveProtect.WriteFileIntoLiveBackup(new StringCollection { "/data/a.doc", "/data/b.doc" }, "exporter");

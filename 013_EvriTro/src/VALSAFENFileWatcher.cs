@@ -100,10 +100,12 @@ namespace EvriTro
 		}
 
 		/// <summary>
-		/// The name must already be a key here, or the cast yields null and disabling it throws.
+		/// The name is lowered like WatchFile's key; it must be watched, or the cast yields null and
+		/// disabling it throws.
 		/// </summary>
 		public void UnwatchFile(string fileName)
 		{
+			fileName=fileName.ToLower();
 			FileSystemWatcher watcher=(FileSystemWatcher)_watchedFiles[fileName];
 			watcher.EnableRaisingEvents=false;
 			_watchedFiles.Remove(fileName);
@@ -186,7 +188,7 @@ namespace EvriTro
 			FileInfo fi=new FileInfo(args.FullPath);
 			// A spreadsheet save can delete the file and write it again, so wait ChangeSpan before
 			// deciding.
-			if(_excelFiles.ContainsKey(fi.FullName))
+			if(_excelFiles.ContainsKey(fi.FullName.ToLower()))
 			{
 				FileModifiedEventArgs fme=new FileModifiedEventArgs();
 				fme.fileName=fi.FullName;
@@ -242,7 +244,7 @@ namespace EvriTro
 					stmg.BeginInvoke(fme,new AsyncCallback(RemoveOfficeFile),stmg);
 				}
 			}
-			else if(_excelFiles.ContainsKey(f.FullName))
+			else if(_excelFiles.ContainsKey(f.FullName.ToLower()))
 			{
 				FileRenamedEventArgs fReNew=new FileRenamedEventArgs();
 				fReNew.oldName=f.FullName;
@@ -252,7 +254,7 @@ namespace EvriTro
 
 				return;
 			}
-			else if(fiNew.Extension!=".tmp" && _watchedFiles.Contains(f.FullName))
+			else if(fiNew.Extension!=".tmp" && _watchedFiles.Contains(f.FullName.ToLower()))
 			{
 				// The new name is watched before the old one is dropped.
 				WatchFile(args.FullPath);
