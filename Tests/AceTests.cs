@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using AceDllWrapped;
+using AceWrapper;
 using Xunit;
 
 namespace Tests
@@ -24,6 +25,10 @@ namespace Tests
 			Assert.False(ace.CallAceExtract(notAnArchive, Path.Combine(folder, "out"), 0));
 			Assert.False(ace.CallAceAdd(notAnArchive, Path.Combine(folder, "plain.txt"), "", 0, false));
 			Assert.False(Directory.Exists(Path.Combine(folder, "out")) && Directory.GetFiles(Path.Combine(folder, "out")).Length > 0);
+
+			UncompressAceProcess unpack = new UncompressAceProcess(notAnArchive, Path.Combine(folder, "out"));
+			unpack.Start();
+			Assert.Equal(UncompressState.ErrorComplete, unpack.State);
 			Directory.Delete(folder, true);
 		}
 	}

@@ -58,16 +58,22 @@ namespace Ace
 
 			AceWrap ace = new AceWrap();
 			ace.Progress+=new ProgressEventHandler(ace_Progress);
+            bool extracted = false;
             if (ace.CallAceInitDll(finalDirectory))
             {
-                // The result is only logged; callers cannot tell failure from success.
+                // The result is logged, and a failure is raised to the caller.
                 if (ace.CallAceExtract(initialFile, finalDirectory, 0))
+                {
                     SysLog.Trace("File {0} has been decompressed successfuly", initialFile);
+                    extracted = true;
+                }
                 else
                     SysLog.Trace("Error decompressing {0} file", initialFile);
             }
 
 			ace.Progress -= new ProgressEventHandler(ace_Progress);
+			if (!extracted)
+				throw new IOException(string.Format("Error decompressing {0} file", initialFile));
 		}
 
 		private void ace_Progress(object sender, ProgressEventArgs args)

@@ -67,8 +67,7 @@ namespace AceWrapper
                 ace.ExtractFile(_archiveFileName, _destinationDir);
                 ace.Progress		-= new ProgressEventHandler(ace_Progress);
 
-                // This is reached whenever ExtractFile returns without throwing, even when
-                // extraction itself failed.
+                // ExtractFile throws when extraction fails, so this is reached only on success.
                 _state = UncompressState.SuccessfullyComplete;
             }
             catch
