@@ -112,7 +112,8 @@ namespace AutoUpdater.Updater
         public static int CompareVersions()
         {
             Version binariesVersion = new Version(GetBinariesVersion());
-            Version dbVersion = new Version(GetDatabaseVersion());
+            string dbVersionText = GetDatabaseVersion();
+            Version dbVersion = String.IsNullOrEmpty(dbVersionText) ? new Version(0, 0) : new Version(dbVersionText);
 
             if (binariesVersion > dbVersion)
                 return 1;
