@@ -237,6 +237,7 @@ namespace CalnoNo.ValsafenClasses
                     OnByteProgress();
                 }
                 SysLog.Trace("Download Successfully");
+                fileStream.Close();
                 OnFinish(string.Empty, DownloadResult.Successfully);
                 httpStream.Close();
             }
