@@ -58,7 +58,7 @@ namespace LanriVo
             _user = GetRegistryKeyValue(parentKey, "User", string.Empty).ToString();
             _password = GetRegistryKeyValue(parentKey, "Password", string.Empty).ToString();
             _address = GetRegistryKeyValue(parentKey, "Address", string.Empty).ToString();
-            _port = Convert.ToInt16(GetRegistryKeyValue(parentKey, "Port", 0));
+            _port = Convert.ToInt32(GetRegistryKeyValue(parentKey, "Port", 0));
         }
 
         private RegistryKey OpenVALSAFENInternetSettingsKey()
