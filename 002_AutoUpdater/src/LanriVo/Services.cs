@@ -73,6 +73,8 @@ namespace LanriVo
 				try 
 				{
 					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\VALSAFEN");
+					if (rk == null)
+						return string.Empty;
 					return (string)rk.GetValue("Version");
 				}
 				catch(System.Security.SecurityException ex)
