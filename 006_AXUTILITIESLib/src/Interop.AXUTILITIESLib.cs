@@ -114,7 +114,7 @@ namespace AXUTILITIESLib {
         public void remove_OnGetIPCMessage(_ILanriVoEvents_OnGetIPCMessageEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
 
                 int index = 0;
 
