@@ -218,7 +218,7 @@ namespace LocalBackupLib {
 
         public void remove_OnQueryWaitTime(_DAxLocalBackupEvents_OnQueryWaitTimeEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 // An empty list, or a handler that matches no sink, leaves the list and the
                 // connection point unchanged.
@@ -278,7 +278,7 @@ namespace LocalBackupLib {
         /// </summary>
         public void remove_DoShowManageSchedule(_DAxLocalBackupEvents_DoShowManageScheduleEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -319,7 +319,7 @@ namespace LocalBackupLib {
 
         public void remove_WizardPageControlChanged(_DAxLocalBackupEvents_WizardPageControlChangedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -361,7 +361,7 @@ namespace LocalBackupLib {
 
         public void remove_ConfirmDialog(_DAxLocalBackupEvents_ConfirmDialogEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -402,7 +402,7 @@ namespace LocalBackupLib {
 
         public void remove_WizardButtonStateChanged(_DAxLocalBackupEvents_WizardButtonStateChangedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -443,7 +443,7 @@ namespace LocalBackupLib {
 
         public void remove_WizardPageChanged(_DAxLocalBackupEvents_WizardPageChangedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -484,7 +484,7 @@ namespace LocalBackupLib {
 
         public void remove_RestoreStarted(_DAxLocalBackupEvents_RestoreStartedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -525,7 +525,7 @@ namespace LocalBackupLib {
 
         public void remove_RestoreFinished(_DAxLocalBackupEvents_RestoreFinishedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -566,7 +566,7 @@ namespace LocalBackupLib {
 
         public void remove_BackupStarted(_DAxLocalBackupEvents_BackupStartedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -607,7 +607,7 @@ namespace LocalBackupLib {
 
         public void remove_BackupFinished(_DAxLocalBackupEvents_BackupFinishedEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -648,7 +648,7 @@ namespace LocalBackupLib {
 
         public void remove_OnCancel(_DAxLocalBackupEvents_OnCancelEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
@@ -693,7 +693,7 @@ namespace LocalBackupLib {
         /// </summary>
         public void remove_DoShowSchedule(_DAxLocalBackupEvents_DoShowScheduleEventHandler handler) {
             lock (this) {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count) {
                     do {
