@@ -27,6 +27,10 @@ namespace BackupEngineLib
 		
 		public void remove_OnProgress(IProgressNotify_OnProgressEventHandler handler) {
 			lock(this) {
+			if ((m_aEventSinkHelpers == null))
+			{
+				return;
+			}
 			int count = m_aEventSinkHelpers.Count;
 			for (int i = 0; (i < count); i = (i + 1))
 			{
