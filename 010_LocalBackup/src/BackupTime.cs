@@ -491,9 +491,9 @@ namespace LocalBackup
 
         private void chkScheduled_CheckedChanged(object sender, EventArgs e)
         {
-            // A hidden checkbox never disables the schedule, even when unchecked, so Create and
-            // Edit always keep the group enabled.
-            _disableSchedule = chkScheduled.Visible && !chkScheduled.Checked;
+            // Outside Create_AllowDisable the checkbox is hidden and never disables the schedule,
+            // even when unchecked, so Create and Edit always keep the group enabled.
+            _disableSchedule = _shedulerEditMode == ShedulerMode.Create_AllowDisable && !chkScheduled.Checked;
             OnRunModeChenged();
         }
 
