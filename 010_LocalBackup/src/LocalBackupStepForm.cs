@@ -390,7 +390,8 @@ namespace LocalBackup
       
       LanriVo.SysLog.Trace("Control event: " + e.Ctrl.ToString());
       // The current description is saved before any control-specific text replaces it.
-      _currentDescription = this.ucBaseWizardContainer.DescriptionText;
+      if (e.Ctrl != _WizardControlEnum.Nothing)
+        _currentDescription = this.ucBaseWizardContainer.DescriptionText;
       switch (e.Ctrl)
       {
         case _WizardControlEnum.DELSched:
