@@ -179,7 +179,7 @@ namespace NordaRix
 			double step=(double)(sfhtr-shft)/(max-min);
 
 			using(Pen p=new Pen(ForeColor,1)){
-				for(double xx=shft;xx<=sfhtr;xx=xx+step){
+				for(double xx=shft;step>0&&xx<=sfhtr;xx=xx+step){
 					g.DrawLine(p,new Point((int)xx,Height/2-vshft),new Point((int)xx,Height/2-vshft-1*3));
 				}
 			}
