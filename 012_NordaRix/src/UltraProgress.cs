@@ -441,6 +441,9 @@ namespace NordaRix
 				double v;
 
 				double t = Math.Max(UsedSpaceMb+AddSpaceMb, AccountSpaceMb);
+				// An empty scale would leave no labels, so it spans at least one megabyte.
+				if (t <= 0)
+					t = 1;
 					
 				if (t < 1024)
 				{
