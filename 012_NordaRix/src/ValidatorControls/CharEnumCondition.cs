@@ -97,7 +97,7 @@ namespace NordaRix.ValidatorControls {
 				return true;
 			}
 			// checking for the 'Other' flag
-			bool isOther = !isLetter && !isDigit && isCustomChars;
+			bool isOther = !isLetter && !isDigit && !isCustomChars;
 			if (isOther && ((_allowedSymbols & AllowedSymbols.Other) == AllowedSymbols.Other)) {
 				return true;
 			}
