@@ -17,10 +17,10 @@ namespace NordaRix.ValidatorControls.ConcreteConditions{
             // Characters such as '!' or '~' in the DNS part of the pattern are already rejected by
             // this character list.
             cndCharEnum.CustomChars = "._-";
-            // The '^' anchors only the IP branch and the '$' only the DNS branch, because
-            // alternation splits the whole pattern in two.
-            cndRegex.RegexPattern = @"^(([01]?\d?\d|2[0-4]\d|25[0-5])\.){3}([01]?\d?\d|2[0-4]\d|25[0-5])" + // IP
-                                    @"|([0-9a-z_!~*'()-]+\.)*([0-9a-z][0-9a-z-]{0,61})?[0-9a-z](\.[a-z]{2,6})?$"; // DNS
+            // The '^' and '$' anchors apply to both the IP and the DNS branch, because
+            // the alternation is enclosed in a group; host names match in any letter case.
+            cndRegex.RegexPattern = @"^(?i:(([01]?\d?\d|2[0-4]\d|25[0-5])\.){3}([01]?\d?\d|2[0-4]\d|25[0-5])" + // IP
+                                    @"|([0-9a-z_!~*'()-]+\.)*([0-9a-z][0-9a-z-]{0,61})?[0-9a-z](\.[a-z]{2,6})?)$"; // DNS
             Conditions.Add(cndLengthMin);
             Conditions.Add(cndCharEnum);
             Conditions.Add(cndRegex);
