@@ -249,13 +249,14 @@ namespace EvriTro
 
 
         /// <summary>
-        /// A removed path is handed on like a changed one. ProtectEngine does not check that the
+        /// A removed path is handed on only if a file exists there again. ProtectEngine does not check that the
         /// file still exists.
         /// </summary>
         private void axFileWatcher1_FileRemoved( FileRemovedEventArgs e )
         {
             SysLog.Trace( SysLog.Type.Info, string.Format( "File Removed : FileName={0}", e.fileName ) );
-            _protectEngine.WriteFileAndStartLiveProtect( e.fileName );
+            if ( File.Exists( e.fileName ) )
+                _protectEngine.WriteFileAndStartLiveProtect( e.fileName );
         }
 
         private void miStart_Click( object sender, System.EventArgs e )
