@@ -25,7 +25,8 @@ namespace EvriTro
                 return;
             if (ValsafenUploadAgentProcess.ValsafenUploadAgentIsRuning)
             {
-                _filesToProtect.Add(fileName);
+                lock (_filesToProtect.SyncRoot)
+                    _filesToProtect.Add(fileName);
                 SysLog.Trace(SysLog.Type.Info, "File was added to strings collection: " + fileName);
             }
             else

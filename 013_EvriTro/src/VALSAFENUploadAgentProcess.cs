@@ -62,10 +62,20 @@ namespace EvriTro
 			if(_filesToProtect!=null && _filesToProtect.Count>0)
 			{
 				SysLog.Trace(SysLog.Type.LiveProtect,"Write files into LiveBackup: "+_filesToProtect.Count);
-				LiveProtect.WriteFileIntoLiveBackup(_filesToProtect,Program.Login);
+				StringCollection toWrite=new StringCollection();
+				lock(_filesToProtect.SyncRoot)
+				{
+					foreach(string file in _filesToProtect)
+						toWrite.Add(file);
+				}
+				LiveProtect.WriteFileIntoLiveBackup(toWrite,Program.Login);
 				SysLog.Trace(SysLog.Type.LiveProtect,"Clear FilesToProtect list");
-				// Cleared once written, so a restart does not write the same files again.
-				_filesToProtect.Clear();
+				// The written files are removed, so a restart does not write the same files again.
+				lock(_filesToProtect.SyncRoot)
+				{
+					foreach(string file in toWrite)
+						_filesToProtect.Remove(file);
+				}
 			}
 
 			SysLog.Trace(SysLog.Type.LiveProtect,"Call ExportDataFromtbl_liveBackupFilesToBeProcessed");
