@@ -356,6 +356,13 @@ namespace CyveTix.Backup
 		{
 			ProtectListsService.LoadToManager(Account.Login, ucDirsAndFilesProtect.ProtectManager, ucDirsAndFilesProtect.LiveProtectManager);
 
+			_protectedFolders.Clear();
+			foreach (string dir in ucDirsAndFilesProtect.ProtectManager.SortedProtectedDirs)
+				_protectedFolders.Add(ProtectManager.SeppRemove(dir));
+			_protectedFiles.Clear();
+			foreach (string file in ucDirsAndFilesProtect.ProtectManager.SortedProtectedFiles)
+				_protectedFiles.Add(file);
+
 			if (chkAuto.Checked) Start();
 		}
 
