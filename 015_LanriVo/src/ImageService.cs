@@ -81,6 +81,9 @@ namespace LanriVo
 		[DllImport("Shell32.dll", CharSet = CharSet.Auto)]
 		public static extern uint ExtractIconEx(string lpszFile, int nIconIndex, IntPtr[] phiconLarge, IntPtr[] phiconSmall, uint nIcons);
 
+		[DllImport("user32.dll")]
+		public static extern bool DestroyIcon(IntPtr hIcon);
+
 		#endregion
 		
 		public static ImageService.SHFILEINFO GetIconInfo(string strPath, SHGFI flags) 
@@ -206,6 +209,7 @@ namespace LanriVo
 				else
 				{
 					System.Drawing.Bitmap bmp = System.Drawing.Bitmap.FromHicon(info.hIcon);
+					DestroyIcon(info.hIcon);
 					
 					imageList.Images.Add(Compress2(bmp));
 					
@@ -242,6 +246,7 @@ namespace LanriVo
 			else
 			{
 				var bmp = System.Drawing.Bitmap.FromHicon(info.hIcon);
+				DestroyIcon(info.hIcon);
 
 				return bmp;
 			}

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows DLL entry points the project reaches by DllImport
- * (msvcrt _controlfp, shell32 SHGetFileInfo/ExtractIconEx, user32 SendMessage/ReleaseCapture,
+ * (msvcrt _controlfp, shell32 SHGetFileInfo/ExtractIconEx, user32 SendMessage/ReleaseCapture/DestroyIcon,
  * kernel32 CopyFileEx, and AceV2.Dll ACEInitDll/ACEExtract).
  * Not the Windows code: it does the plain work on Linux. Mapped by <dllmap> in the assemblies' .config files.
  */
@@ -77,6 +77,12 @@ unsigned int ExtractIconEx(const char *file, int index, void **large, void **sma
 		if (small) small[i] = 0;
 	}
 	return 0;
+}
+
+/* No icon handles are made here, so there is nothing to destroy. */
+int DestroyIcon(void *icon)
+{
+	return 1;
 }
 
 typedef struct {
