@@ -80,6 +80,7 @@ namespace PrinoVik
 
 		private System.Threading.Thread thread = null;
 		private bool runFill = false;
+		private int fillPass = 0;
 
         private delegate void UiSafeMethodDelegate(TreeNodeCollection nodes);
 
@@ -589,6 +590,10 @@ namespace PrinoVik
 					if(itemsOnForm % 23 == 0) 
 					{
 						System.Windows.Forms.Application.DoEvents();
+						if (trvFolders.SelectedNode != e.Node)
+						{
+							break;
+						}
 					}
 				}
 
@@ -801,13 +806,13 @@ namespace PrinoVik
 				return;
 			}
 
-			// A pass still running is told to stop and is waited for, so only one caching thread
-			// ever works at a time.
-			if (thread != null && thread.ThreadState == System.Threading.ThreadState.Running)
+			// A pass still running is told to stop through the pass number, so an old walk ends at
+			// its next check and only one walk works at a time.
+			if (thread != null && thread.IsAlive)
 			{
 				runFill = false;
-				thread.Join();
 			}
+			fillPass++;
 
 			thread = new System.Threading.Thread(new System.Threading.ThreadStart(AsyncFillNodes));
 			thread.Name = "Async Fill Tree View";
@@ -838,15 +843,16 @@ namespace PrinoVik
 				return;
 			}
 
-			// runFill is cleared by AsyncCacheData before a new pass starts; the checks inside the
+			int pass = fillPass;
+			// fillPass is moved on by AsyncCacheData before a new pass starts; the checks inside the
 			// loop let the old pass stop between nodes.
-			if(!runFill)
+			if(!runFill || pass != fillPass)
 			{
 				return;
 			}
 			foreach (TreeNode node in nodes)
 			{
-				if(!runFill)
+				if(!runFill || pass != fillPass)
 				{
 					return;
 				}
@@ -862,15 +868,23 @@ namespace PrinoVik
 
 						// DoEvents keeps the UI responsive while the walk runs on the UI thread.
 						System.Windows.Forms.Application.DoEvents();
+						if (pass != fillPass)
+						{
+							return;
+						}
 					}
 					continue;
 				}
 
-				if(!runFill)
+				if(!runFill || pass != fillPass)
 				{
 					return;
 				}
 				System.Windows.Forms.Application.DoEvents();
+				if(!runFill || pass != fillPass)
+				{
+					return;
+				}
 				// Children of collapsed folders are skipped, so caching follows only what the user
 				// has opened.
 				if (node.Parent != null && !node.Parent.IsExpanded)
