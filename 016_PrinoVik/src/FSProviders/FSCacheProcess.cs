@@ -270,14 +270,14 @@ namespace PrinoVik.FSProviders
 
         /// <summary>
         /// Signals the running worker to stop and waits for it, so two workers never share the
-        /// fields. Join runs only if the thread state is exactly Running.
+        /// fields. Join runs whenever the thread is still alive.
         /// </summary>
         public void StartCalc()
         {
             _needRestart = false;
             _run = false;
 
-            if (_thread != null && _thread.ThreadState == ThreadState.Running)
+            if (_thread != null && _thread.IsAlive)
             {
                 _thread.Join();
             }
@@ -322,7 +322,7 @@ namespace PrinoVik.FSProviders
             _needRestart = false;
             _run = false;
 
-            if (_thread != null && _thread.ThreadState == ThreadState.Running)
+            if (_thread != null && _thread.IsAlive)
             {
                 _thread.Join();
             }
