@@ -150,6 +150,9 @@ namespace PrinoVik.FSProviders
 				}
 				#endregion
 
+				ImageService.DestroyIcon(_tmpic.hIcon);
+				ImageService.DestroyIcon(_tmpii.hIcon);
+
 				tbl_path_view_idx.Add(tag, idx);
 			}
 
@@ -187,6 +190,7 @@ namespace PrinoVik.FSProviders
 				tbl.Add(_sfi.iIcon, imageList.Images.Count - 1);
 			}
 
+			ImageService.DestroyIcon(_sfi.hIcon);
 			return (int)tbl[_sfi.iIcon];
 		}
 
