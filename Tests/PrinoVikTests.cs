@@ -64,6 +64,7 @@ namespace Tests
 		[Fact]
 		public void ProtectingAFolderCoversItsFilesAndUnprotectingOneSplitsIt()
 		{
+			File.WriteAllText(FileOf("docs/ol"), "e");
 			ProtectManager manager = new ProtectManager();
 			manager.DataProvider = _provider;
 			manager.AddProtectDir(Dir("docs"));
@@ -77,6 +78,13 @@ namespace Tests
 			Assert.True(manager.IsProtectFile(FileOf("docs/b.doc")));
 			Assert.True(manager.IsProtectDir(Dir("docs/old")));
 			Assert.Equal(CheckState.Indeterminate, manager.StateDir(Dir("docs")));
+
+			// A file whose path begins a sibling folder's path stays protected when that folder is unprotected.
+			manager.AddProtectDir(Dir("docs"));
+			manager.RemoveProtectDir(Dir("docs/old"));
+			Assert.False(manager.IsProtectDir(Dir("docs/old")));
+			Assert.True(manager.IsProtectFile(FileOf("docs/ol")));
+			Assert.True(manager.IsProtectFile(FileOf("docs/a.txt")));
 		}
 
 		[Fact]

@@ -147,8 +147,7 @@ namespace PrinoVik
 				foreach(object item in items)
 				{
 					string file = this.iData.GetSubItemsForItem(item).Tag.ToString();
-					if ( (isFile && path == file) ||
-						 (!isFile && path.IndexOf(file) == 0) )
+					if ( isFile && path == file )
 					{
 						parent = file;
 						continue;
