@@ -34,7 +34,7 @@ namespace PrinoVik
 			public IntPtr lParam;
 		}
 
-		[StructLayout(LayoutKind.Sequential,Pack=1)]
+		[StructLayout(LayoutKind.Sequential)]
 		internal struct TV_HITTESTINFO
 		{
 			/// <summary>
