@@ -110,6 +110,13 @@ namespace Tests
 			Assert.Contains("already exists", _errors[0]);
 			Assert.Contains("not found", _errors[1]);
 			Assert.Equal("already here", File.ReadAllText(Target("taken.txt")));
+
+			// A copy that fails in the copier itself (the destination is a folder) is an error, not a completed copy.
+			Directory.CreateDirectory(Target("folder"));
+			Backup().CopyFile(source, Target("folder"));
+			WaitFor(() => { lock (_errors) return _errors.Count == 3; });
+			Assert.Equal(3, _errors.Count);
+			Assert.Empty(_completed);
 		}
 	}
 }

@@ -52,11 +52,13 @@ namespace VSBackup
 			}
 			else
 			{
-				// The bool result is discarded; an IO failure is logged inside and still reported
-				// here as Success unless cancelled.
-				NormalCopy();
+				// An IO failure is logged inside; unless cancelled it is raised to the caller.
+				bool copied = NormalCopy();
 
 				if (_cancel) return CopyResult.Cancelled;
+
+				if (!copied)
+					throw new ApplicationException("Copy of file " + _oldFileName + " failed.");
 
 				return CopyResult.Success;
 			}
