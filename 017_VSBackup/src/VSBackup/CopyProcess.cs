@@ -16,6 +16,8 @@ namespace VSBackup
 		private Hashtable				_copyFileProcesses		= new Hashtable();
 		private Thread					_copyThread				= null;
 		private CopyFileProcess			_currentFileProcess		= null;
+		private volatile bool			_cancelled				= false;
+		private ManualResetEvent		_pauseEvent				= new ManualResetEvent(true);
 		
 		/// <summary> Returns true when copy is in progress. </summary>
 		public bool IsActive
@@ -214,6 +216,8 @@ namespace VSBackup
 			
 				lock (this)
 				{
+					_cancelled = false;
+					_pauseEvent.Set();
 					ThreadStart threadStart = new ThreadStart(CopyThread);
 					_copyThread				= new Thread(threadStart);
 
@@ -240,11 +244,13 @@ namespace VSBackup
 			{
 				lock(_copyFileProcesses)
 				{
+					_cancelled = true;
 					if (_currentFileProcess != null)
 					{
 						_currentFileProcess.Cancel();
 					}
 				}
+				_pauseEvent.Set();
 			}
 			catch (Exception ex)
 			{
@@ -262,8 +268,8 @@ namespace VSBackup
 
 			try
 			{
-				// The thread is suspended before the inner copier is paused; Resume reverses this.
-				_copyThread.Suspend();
+				// The copy thread is held before its next file and the inner copier is paused; Resume reverses this.
+				_pauseEvent.Reset();
 				if (_currentFileProcess != null)
 				{
 					_currentFileProcess.Pause();
@@ -285,7 +291,7 @@ namespace VSBackup
 
 			try
 			{
-				_copyThread.Resume();
+				_pauseEvent.Set();
 				if (_currentFileProcess != null)
 				{
 					_currentFileProcess.Resume();
@@ -312,6 +318,8 @@ namespace VSBackup
 				// runs; ClearCopyList in finally runs after the loop.
 				foreach (CopyFileProcess fileProcess in _copyFileProcesses.Values)
 				{
+					_pauseEvent.WaitOne();
+					if (_cancelled) break;
 					lock (_copyFileProcesses)
 
 						_currentFileProcess = fileProcess;
