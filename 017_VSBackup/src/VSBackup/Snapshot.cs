@@ -126,8 +126,7 @@ namespace VSBackup
             IVssAsync asunc;
             _vss.DoSnapshotSet(out asunc);
             int hr = 0;
-            // Exits only on VSS_S_ASYNC_FINISHED; a cancelled or failed status keeps the loop
-            // polling indefinitely.
+            // Exits on VSS_S_ASYNC_FINISHED; a cancelled or failed status throws a COMException.
             while(hr != VSS_S_ASYNC_FINISHED)
             {
                 // Pause and Resume come from another thread; while paused, status is not queried
@@ -137,6 +136,8 @@ namespace VSBackup
 
                 int aStatus = 0;
                 asunc.QueryStatus(out hr, ref aStatus);
+                if (hr == VSS_S_ASYNC_CANCELLED || hr < 0)
+                    throw new System.Runtime.InteropServices.COMException("Snapshot set creation did not finish", hr);
                 // Raises progress with the reserved status value from QueryStatus, not with a
                 // percentage.
                 if (OnCreateProgress!=null)
