@@ -69,7 +69,7 @@ namespace VSBackupVista {
             }
             remove {
                 lock (this) {
-                    int count = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                     for (int index = 0; (index < count); index = (index + 1)) {
                         _IVSBackupEvents_SinkHelper tmpSinkHelper = ((_IVSBackupEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         // Only the first sink whose delegate equals value is removed. Removing a
