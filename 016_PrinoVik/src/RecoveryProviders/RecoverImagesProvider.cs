@@ -214,6 +214,9 @@ namespace PrinoVik.RecoveryProviders
 					 result = (int)tbl_iIcon_idx_lv[fInfo_Sm.iIcon];
 				 }
 
+				 ImageService.DestroyIcon(fInfo_Sm.hIcon);
+				 ImageService.DestroyIcon(fInfo_Sm_LNK.hIcon);
+
 				 // If no icon was found, the result stays 0 and is cached, so the default icon is
 				 // used for that extension from now on.
 				 tbl_path_view_idx.Add(path, result);
