@@ -3,7 +3,7 @@ namespace AxLocalBackupLib
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// The coclass interface and the event marker of the v1 type library (see 008 for v2).
+	/// The coclass interface and the event marker of the v1 type library (see LocalBackupLib for v2).
 	/// </summary>
 	[ComImport]
 	[Guid("0108D3FE-FD1D-4E03-9170-58610B2DE944")]
