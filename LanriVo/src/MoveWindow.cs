@@ -26,8 +26,8 @@ namespace LanriVo
 		/// <param name="hWnd">Указатель на окно.</param>
 		public static void HandlerMouseDown(IntPtr hWnd)
 		{
-			// 0x100000 is MouseButtons.Left, so only a left-button press starts a drag.
-			if (Convert.ToInt32 (Control.MouseButtons) == 0x100000)
+			// Only a left-button press starts a drag.
+			if (Control.MouseButtons == MouseButtons.Left)
 			{
 				// Mouse capture must be released first, or the window would not act on the caption
 				// message.
