@@ -46,7 +46,7 @@ namespace CyveTix
 				_keyData = keyData;
 				// Bit 29 of lParam is the key message context code, set while Alt is held;
 				// 0x20000000 is 1 << 29.
-				_alt = ((long)msg.LParam & 0x20000000) == (long)0x20000000 ;
+				_alt = ((long)msg.LParam & 0x20000000) == 0x20000000 ;
 			}
 	
 			//-----------------------------------------------------------------
