@@ -79,7 +79,6 @@ namespace PrinoVik
 		}
 
 		private System.Threading.Thread thread = null;
-		private bool runFill = false;
 		private int fillPass = 0;
 
         private delegate void UiSafeMethodDelegate(TreeNodeCollection nodes);
@@ -806,17 +805,12 @@ namespace PrinoVik
 				return;
 			}
 
-			// A pass still running is told to stop through the pass number, so an old walk ends at
-			// its next check and only one walk works at a time.
-			if (thread != null && thread.IsAlive)
-			{
-				runFill = false;
-			}
+			// Moving the pass number on tells a walk still running to stop at its next check, so
+			// only one walk works at a time.
 			fillPass++;
 
 			thread = new System.Threading.Thread(new System.Threading.ThreadStart(AsyncFillNodes));
 			thread.Name = "Async Fill Tree View";
-			runFill = true;
 			thread.Start();
 		}
 
@@ -843,16 +837,12 @@ namespace PrinoVik
 				return;
 			}
 
+			// fillPass is moved on by AsyncCacheData before a new pass starts; the checks after each
+			// DoEvents and each nested walk let the old pass stop between nodes.
 			int pass = fillPass;
-			// fillPass is moved on by AsyncCacheData before a new pass starts; the checks inside the
-			// loop let the old pass stop between nodes.
-			if(!runFill || pass != fillPass)
-			{
-				return;
-			}
 			foreach (TreeNode node in nodes)
 			{
-				if(!runFill || pass != fillPass)
+				if(pass != fillPass)
 				{
 					return;
 				}
@@ -876,12 +866,8 @@ namespace PrinoVik
 					continue;
 				}
 
-				if(!runFill || pass != fillPass)
-				{
-					return;
-				}
 				System.Windows.Forms.Application.DoEvents();
-				if(!runFill || pass != fillPass)
+				if(pass != fillPass)
 				{
 					return;
 				}
