@@ -73,6 +73,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RecoveryLoadErrorIsShownWithTheServersText()
+		{
+			File.AppendAllText(Path.Combine(StandInServer.DataFolder, "accounts.tsv"), "braces\tbraces123\tActive\t1048576\tb@example.com\n");
+			Directory.CreateDirectory(Path.Combine(StandInServer.DataFolder, "files", "braces"));
+			// A version number the server cannot read: its error quotes it, braces and all.
+			File.WriteAllText(Path.Combine(StandInServer.DataFolder, "files", "braces", "index.tsv"), "k\t/a.txt\t{1}\t2026-01-01T00:00:00Z\t5\n");
+			string shown = null;
+			UiHelper.AnswerOk(text => shown = text);
+			using (WizardForm form = OnlineWizardFactory.Instance.CreateRecoveryBackupWizardForm(new Account("braces", "braces123")))
+			{
+				form.Show();
+				Pump(() => shown != null, 20);
+				form.Close();
+			}
+			Assert.Contains("{1}", shown);
+		}
+
+		[Fact]
 		public void StartRefusesAWrongPassword()
 		{
 			string message = null;

@@ -368,8 +368,8 @@ namespace CyveTix.Recovery
 
 			if (LoadRecoveryDataService.LastError.Length > 0)
 			{
-                VALSAFENMessageBox.Show(this, string.Format(SR.SS_MAIN_ERROR_REFRESH_FROM_SERVER + LoadRecoveryDataService.LastError
-                            , AppSettings.ApplicationName), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                VALSAFENMessageBox.Show(this, string.Format(SR.SS_MAIN_ERROR_REFRESH_FROM_SERVER, AppSettings.ApplicationName)
+                            + LoadRecoveryDataService.LastError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 				
 		}
