@@ -213,7 +213,7 @@ namespace EvriTro
 				frea.fileName=fme.fileName;
 				UnwatchFile(frea.fileName);
 				FileRemoved(frea);
-			}else
+			}else if(FileModified!=null)
 			{
 				FileModified(fme);
 			}
@@ -276,7 +276,7 @@ namespace EvriTro
 			{
 				FileModifiedEventArgs fme=new FileModifiedEventArgs();
 				fme.fileName=fre.oldName;
-				FileModified(fme);
+				if(FileModified!=null)FileModified(fme);
 			}
 		}
 
@@ -291,7 +291,7 @@ namespace EvriTro
 			// The original name is watched again; WatchFile returns early if it is still watched.
 			WatchFile(fe.fileName);
 			fe.fileName=fe.fileName;
-			FileModified(fe);
+			if(FileModified!=null)FileModified(fe);
 		}
 
 		private void OnFolderOrFileChanged(object sender,FileSystemEventArgs args)
