@@ -29,6 +29,12 @@ namespace Tests
 			UncompressAceProcess unpack = new UncompressAceProcess(notAnArchive, Path.Combine(folder, "out"));
 			unpack.Start();
 			Assert.Equal(UncompressState.ErrorComplete, unpack.State);
+
+			// Packing onto an existing archive fails here, so the old archive must stay as it was.
+			string archive = Path.Combine(folder, "kept.ace");
+			File.WriteAllText(archive, "an older archive");
+			Assert.Throws<IOException>(() => new CompressProcess(notAnArchive, archive).Start());
+			Assert.Equal("an older archive", File.ReadAllText(archive));
 			Directory.Delete(folder, true);
 		}
 	}

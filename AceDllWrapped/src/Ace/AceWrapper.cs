@@ -35,21 +35,33 @@ namespace Ace
 			{
                 
 				FileInfo fi = new FileInfo(finalFile);
-				// An existing target is removed first, so the add writes a new archive instead of
-				// adding to the old one.
+				// An existing target is moved aside first, so the add writes a new archive instead of
+				// adding to the old one; it is put back when no new archive is written.
+				string oldArchive = finalFile + ".old";
 				if (fi.Exists)
-					fi.Delete();
+					fi.MoveTo(oldArchive);
 
 				AceWrap ace = new AceWrap();
 				ace.Progress+=new ProgressEventHandler(ace_Progress);
-                // Init runs against the target folder; when it fails nothing is packed, and no
-                // error is raised.
+                // Init runs against the target folder; when it or the add fails, the failure is
+                // raised to the caller.
+                bool added = false;
                 if (ace.CallAceInitDll(extDir))
                 {
-                    ace.CallAceAdd(finalFile, initialFile, "", 0, false);
+                    added = ace.CallAceAdd(finalFile, initialFile, "", 0, false);
                 }
                 // The handler is removed so this instance is not kept alive by the wrapper object.
                 ace.Progress-=new ProgressEventHandler(ace_Progress);
+                if (!added)
+                {
+                    if (File.Exists(oldArchive))
+                    {
+                        File.Delete(finalFile);
+                        File.Move(oldArchive, finalFile);
+                    }
+                    throw new IOException(string.Format("Error compressing {0} file", initialFile));
+                }
+                File.Delete(oldArchive);
 			}
 		}
 
