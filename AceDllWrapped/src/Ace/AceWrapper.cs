@@ -38,7 +38,8 @@ namespace Ace
 				// An existing target is moved aside first, so the add writes a new archive instead of
 				// adding to the old one; it is put back when no new archive is written.
 				string oldArchive = finalFile + ".old";
-				if (fi.Exists)
+				bool movedAside = fi.Exists;
+				if (movedAside)
 					fi.MoveTo(oldArchive);
 
 				AceWrap ace = new AceWrap();
@@ -54,14 +55,15 @@ namespace Ace
                 ace.Progress-=new ProgressEventHandler(ace_Progress);
                 if (!added)
                 {
-                    if (File.Exists(oldArchive))
+                    if (movedAside)
                     {
                         File.Delete(finalFile);
                         File.Move(oldArchive, finalFile);
                     }
                     throw new IOException(string.Format("Error compressing {0} file", initialFile));
                 }
-                File.Delete(oldArchive);
+                if (movedAside)
+                    File.Delete(oldArchive);
 			}
 		}
 
